@@ -1,0 +1,38 @@
+using System;
+using System.Runtime.Serialization;
+using ZALRALIO.Core.Constants.Resources;
+
+namespace ZALRALIO.Core.Exceptions.Unit
+{
+    public class ProfileNotFoundException : ZalralioException
+    {
+        /// <summary>
+        /// Uses the profile-already-exists messages, so the text does not describe a missing
+        /// profile.
+        /// </summary>
+        public ProfileNotFoundException()
+            : base(ExceptionMessages.ProfileAlredyExistException)
+        {
+        }
+
+        public ProfileNotFoundException(int profileId)
+            : base(string.Format(ExceptionMessages.ProfileAlredyExistExceptionFormat, profileId))
+        {
+        }
+
+        public ProfileNotFoundException(string message, Exception innerException)
+            : base(message, innerException)
+        {
+        }
+
+        protected ProfileNotFoundException(SerializationInfo info, StreamingContext context)
+            : base(info, context)
+        {
+        }
+
+        /// <summary>
+        /// This overrides the base Code, so 3004 is seen through any reference type.
+        /// </summary>
+        public override int Code => 3004;
+    }
+}

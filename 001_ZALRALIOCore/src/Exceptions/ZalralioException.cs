@@ -1,0 +1,39 @@
+using System;
+using System.Runtime.Serialization;
+using ZALRALIO.Core.Constants.Resources;
+
+namespace ZALRALIO.Core.Exceptions
+{
+    /// <summary>
+    /// Base for the tool's errors, with a numeric Code that callers can report. Subclasses that
+    /// declare Code with new hide it instead of overriding it, so code holding an ZalralioException
+    /// reference sees 1000 for those.
+    /// </summary>
+    public class ZalralioException : Exception
+    {
+        public ZalralioException()
+            : base(ExceptionMessages.ZalralioException)
+        {
+        }
+
+        public ZalralioException(string message)
+            : base(message)
+        {
+        }
+
+        public ZalralioException(string message, Exception innerException)
+            : base(message, innerException)
+        {
+        }
+
+        protected ZalralioException(SerializationInfo info, StreamingContext context)
+            : base(info, context)
+        {
+        }
+
+        /// <summary>
+        /// Generic error code.
+        /// </summary>
+        public virtual int Code => 1000;
+    }
+}

@@ -1,0 +1,42 @@
+namespace UnitsApi.Models.Responses
+{
+    /// <summary>
+    /// Parses a newline-separated network reply by name lookup.
+    /// </summary>
+    public class GetIpRetrieveNetworkInfoResponse : BaseResponse
+    {
+        public string Ip { get; set; }
+        public string Netmask { get; set; }
+        public string Gateway { get; set; }
+        public string Mac { get; set; }
+        public string IpMethod { get; set; }
+        public string Dnsa { get; set; }
+        public string Dnsb { get; set; }
+        public string IgnoreIcmpEcho { get; set; }
+        public string DeviceName { get; set; }
+
+        public GetIpRetrieveNetworkInfoResponse(string data)
+        {
+            var parameters = data.Trim().Split('\n');
+
+            // Split always yields at least one element, so even empty input goes on to the lookups
+            // and leaves the fields null.
+            if (parameters.Length == 0)
+            {
+                return;
+            }
+
+            // Lookups are substring matches, so "ip" can match the "ipmethod" row if it comes
+            // first.
+            Ip = GetParameterValue(parameters, "ip");
+            Netmask = GetParameterValue(parameters, "netmask");
+            Gateway = GetParameterValue(parameters, "gateway");
+            Mac = GetParameterValue(parameters, "mac");
+            IpMethod = GetParameterValue(parameters, "ipmethod");
+            Dnsa = GetParameterValue(parameters, "dns_a");
+            Dnsb = GetParameterValue(parameters, "dns_b");
+            IgnoreIcmpEcho = GetParameterValue(parameters, "ignore_icmp_echo");
+            DeviceName = GetParameterValue(parameters, "device_name");
+        }
+    }
+}

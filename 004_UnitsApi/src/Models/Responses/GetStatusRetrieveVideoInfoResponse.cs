@@ -1,0 +1,231 @@
+using System;
+using UnitsApi.Models.UnitApi.Responses.HEVC;
+using static ZALRALIO.Core.Constants.Enums.EncoderSettingsEnums;
+
+namespace UnitsApi.Models.Responses
+{
+    /// <summary>
+    /// Unified encoder status, built from HEVC audio and video settings or from a legacy text
+    /// reply.
+    /// </summary>
+    public class GetStatusRetrieveVideoInfoResponse : BaseResponse
+    {
+        public int Bitrate { get; set; }
+        public int FrameRate { get; set; }
+        public FrameRate XVCHEVCFrameRate { get; set; }
+        public RateControl RateControl { get; set; }
+        public int IntraInterval { get; set; }
+        public bool IsEnabled { get; set; }
+        public string Resolution { get; set; }
+        public string VinWid { get; set; }
+        public string VinHig { get; set; }
+        public string VinLocked { get; set; }
+        public string Width { get; set; }
+        public string Height { get; set; }
+        public string VinInterlace { get; set; }
+        public string Reset { get; set; }
+        public string Encoding { get; set; }
+        public PixelDepth PixelDepth { get; set; }
+        public ColorFormat ColorFormat { get; set; }
+        public GopStructure GopStructure { get; set; }
+        public Latency Latency { get; set; }
+        public string VideoRtpDestinationPort { get; set; }
+        public string VideoRtpDestinationIp { get; set; }
+        public string MpegDestinationPort { get; set; }
+        public string MpegDestinationIp { get; set; }
+        public bool IsAudioEnabled { get; set; }
+        public string RtpAudiodestinationPort { get; set; }
+        public int AudioBitrate { get; set; }
+        public AudioSource AudioSource { get; set; }
+        public string StreamingMode { get; set; }
+        public string RtspPort { get; set; }
+        public string RtspStreamName { get; set; }
+        public string RtspStreamUrl { get; set; }
+        public string ScalingMode { get; set; }
+        public string EncPipe { get; set; }
+
+        /// <summary>
+        /// Either argument may be null; that half is then skipped and its properties keep their
+        /// defaults.
+        /// </summary>
+        public GetStatusRetrieveVideoInfoResponse(
+            GetAudioEncoderSettingsResponse audioSettings,
+            GetVideoEncoderSettingsResponse videoSettings)
+        {
+            if (audioSettings != null)
+            {
+                AudioBitrate = audioSettings.Bitrate;
+                SetAudioSource(audioSettings.Source);
+                IsAudioEnabled = audioSettings.Enable;
+            }
+
+            if (videoSettings != null)
+            {
+                Resolution = videoSettings.Resolution;
+                Bitrate = videoSettings.Bitrate;
+                IsEnabled = videoSettings.Enable;
+                // Encoding takes the resolution string here.
+                Encoding = videoSettings.Resolution;
+                IntraInterval = videoSettings.IntraFrameInterval;
+
+                // The rate control, frame rate and latency setters lower-case their input, so a
+                // null value there throws.
+                SetPixelDepth(videoSettings.PixelDepth);
+                SetColorFormat(videoSettings.ColorFormat);
+                SetRateControl(videoSettings.RateControl);
+                SetXVCHEVCFrameRate(videoSettings.Framerate);
+                SetGopStructure(videoSettings.GopStruct);
+                SetLatency(videoSettings.Latency);
+            }
+        }
+        /// <summary>
+        /// Parses the legacy newline-separated reply by name.
+        /// </summary>
+        public GetStatusRetrieveVideoInfoResponse(string data)
+        {
+            var parameters = data.Trim().Split('\n');
+            VinLocked = GetParameterValue(parameters, "VinLocked");
+            VinWid = GetParameterValue(parameters, "VinWid");
+            VinHig = GetParameterValue(parameters, "VinHig");
+            VinInterlace = GetParameterValue(parameters, "VinInterlace");
+            Bitrate = GetIntParameterValue(parameters, "Bitrate");
+            FrameRate = GetIntParameterValue(parameters, "FrameRate");
+            // A missing RC row gives -1, an invalid RC value gives 0, and either is cast straight
+            // to the enum.
+            RateControl = (RateControl)GetIntParameterValue(parameters, "RC");
+            IntraInterval = GetIntParameterValue(parameters, "Iperiod");
+            Resolution = GetParameterValue(parameters, "Res");
+            // Res must hold width and height separated by a space; a missing row throws on null
+            // and one part throws on index.
+            var resolutionParts = Resolution.Split(' ');
+            Width = resolutionParts[0];
+            Height = resolutionParts[1];
+            IsEnabled = GetBoolParameterValue(parameters, "Enable");
+            EncPipe = GetParameterValue(parameters, "Enc_Pipe");
+            AudioBitrate = GetIntParameterValue(parameters, "Audio_BitRate");
+            SetAudioSource(GetParameterValue(parameters, "audio_source"));
+            IsAudioEnabled = GetBoolParameterValue(parameters, "Audio_Enable");
+            StreamingMode = GetParameterValue(parameters, "Streaming_Mode");
+            RtspPort = GetParameterValue(parameters, "RtspPort");
+            RtspStreamName = GetParameterValue(parameters, "rtsp_strm_name");
+            ScalingMode = GetParameterValue(parameters, "scaling_mode");
+            // "DstPort" also occurs inside "DstPort_A", so row order decides which port is found.
+            VideoRtpDestinationPort = GetParameterValue(parameters, "DstPort");
+            RtpAudiodestinationPort = GetParameterValue(parameters, "DstPort_A");
+            VideoRtpDestinationIp = GetParameterValue(parameters, "Dst_Ip");
+            MpegDestinationPort = GetParameterValue(parameters, "mpegts_dst_port");
+            MpegDestinationIp = GetParameterValue(parameters, "dst_mpegts_ip");
+            Reset = GetParameterValue(parameters, "Reset");
+        }
+
+        /// <summary>
+        /// Builds an empty result that only records whether the call was authorised.
+        /// </summary>
+        public GetStatusRetrieveVideoInfoResponse(bool isAuthorised)
+        {
+            IsUnauthorised = !isAuthorised;
+        }
+
+        /// <summary>
+        /// Exact, case-sensitive match; any other value leaves the enum at its default.
+        /// </summary>
+        private void SetAudioSource(string audioSource)
+        {
+            if (string.Equals(audioSource, "HDMI"))
+            {
+                AudioSource = AudioSource.HDMI;
+            }
+            else if (string.Equals(audioSource, "line-in"))
+            {
+                AudioSource = AudioSource.Line_In;
+            }
+        }
+        private void SetPixelDepth(string pixelDepth)
+        {
+            if (string.Equals(pixelDepth, "10"))
+            {
+                PixelDepth = PixelDepth.PixelDepth10;
+            }
+            else if (string.Equals(pixelDepth, "8"))
+            {
+                PixelDepth = PixelDepth.PixelDepth8;
+            }
+        }
+        private void SetColorFormat(string colorFormat)
+        {
+            if (string.Equals(colorFormat, "4:2:2"))
+            {
+                ColorFormat = ColorFormat.ColorFormat422;
+            }
+            else if (string.Equals(colorFormat, "4:2:0"))
+            {
+                ColorFormat = ColorFormat.ColorFormat420;
+            }
+        }
+        /// <summary>
+        /// Lower-cases first so "CBR" or "Capped VBR" still match.
+        /// </summary>
+        private void SetRateControl(string rateControl)
+        {
+            rateControl = rateControl.ToLower();
+            if (string.Equals(rateControl, "capped vbr"))
+            {
+                RateControl = RateControl.CappedVbr;
+            }
+            else if (string.Equals(rateControl, "cbr"))
+            {
+                RateControl = RateControl.Cbr;
+            }
+        }
+        /// <summary>
+        /// Maps the device's fractional frame rate strings back to the FrameRate enum; an unknown
+        /// value leaves the default.
+        /// </summary>
+        private void SetXVCHEVCFrameRate(string frameRate)
+        {
+            frameRate = frameRate.ToLower();
+            if (string.Equals(frameRate, "full"))
+            {
+                XVCHEVCFrameRate = ZALRALIO.Core.Constants.Enums.EncoderSettingsEnums.FrameRate.FullFrameRate;
+            }
+            else if (string.Equals(frameRate, "1/2"))
+            {
+                XVCHEVCFrameRate = ZALRALIO.Core.Constants.Enums.EncoderSettingsEnums.FrameRate.HalfFrameRate;
+            }
+            else if (string.Equals(frameRate, "1/4"))
+            {
+                XVCHEVCFrameRate = ZALRALIO.Core.Constants.Enums.EncoderSettingsEnums.FrameRate.QuarterFrameRate;
+            }
+            else if (string.Equals(frameRate, "1/8"))
+            {
+                XVCHEVCFrameRate = ZALRALIO.Core.Constants.Enums.EncoderSettingsEnums.FrameRate.EighthFrameRate;
+            }
+        }
+        private void SetLatency(string latency)
+        {
+            latency = latency.ToLower();
+            if (string.Equals(latency, "low"))
+            {
+                Latency = Latency.Low;
+            }
+            else if (string.Equals(latency, "normal"))
+            {
+                Latency = Latency.Normal;
+            }
+        }
+        /// <summary>
+        /// Case-sensitive match on "IBBB" or "IPPP"; anything else leaves the default.
+        /// </summary>
+        private void SetGopStructure(string gopStruct)
+        {
+            if (string.Equals(gopStruct, "IBBB"))
+            {
+                GopStructure = GopStructure.IBBB;
+            }
+            else if (string.Equals(gopStruct, "IPPP"))
+            {
+                GopStructure = GopStructure.IPPP;
+            }
+        }
+    }
+}

@@ -1,0 +1,38 @@
+using UnitsApi.Models.Responses;
+
+namespace UnitsApi.Models.UnitApi.Responses
+{
+    /// <summary>
+    /// Reads feature flags from a newline-separated reply; each is true only when its value is
+    /// exactly "Enabled".
+    /// </summary>
+    public class GetSupportedFeaturesResponse : BaseResponse
+    {
+        private const string ENABLED_STR = "Enabled";
+
+        public bool RegionOfInterestAndPrivacyMask { get; set; }
+        public bool NoiseFilter { get; set; }
+        public bool RtpRtsp { get; set; }
+        public bool Rtmp { get; set; }
+        public bool Mpeg2Ts { get; set; }
+
+        public GetSupportedFeaturesResponse(string data)
+        {
+            var parameters = data.Trim().Split('\n');
+
+            // Four rows or fewer leave every flag false.
+            if (parameters.Length <= 4)
+            {
+                return;
+            }
+
+            // The name is matched as a substring, so "rtp" also matches a "rtmp" row if that row
+            // comes first.
+            RegionOfInterestAndPrivacyMask = GetParameterValue(parameters, "roi") == ENABLED_STR;
+            NoiseFilter = GetParameterValue(parameters, "nf") == ENABLED_STR;
+            RtpRtsp = GetParameterValue(parameters, "rtp") == ENABLED_STR;
+            Rtmp = GetParameterValue(parameters, "rtmp") == ENABLED_STR;
+            Mpeg2Ts = GetParameterValue(parameters, "mpegts") == ENABLED_STR;
+        }
+    }
+}

@@ -1,0 +1,117 @@
+using ZALRALIO.Core.Constants.Enums;
+using UnitsApi.Models.Requests;
+using static ZALRALIO.Core.Constants.Enums.EncoderSettingsEnums;
+using ZALRALIO.Core.Models.Unit;
+
+namespace UnitsApi.Models.UnitsApi.Requests.HEVC
+{
+    /// <summary>
+    /// Device request body for HEVC video encoder settings, built from a SetEncoderSettingsRequest
+    /// with enum choices turned into the device's string values.
+    /// </summary>
+    public class PostVideoEncoderSettingsRequest
+    {
+        /// <summary>
+        /// Parameterless constructor leaves every property at its default.
+        /// </summary>
+        public PostVideoEncoderSettingsRequest()
+        {
+        }
+
+        /// <summary>
+        /// Each enum setter assigns only on a matching case, so a null or unmatched choice leaves
+        /// that property null.
+        /// </summary>
+        public PostVideoEncoderSettingsRequest(SetEncoderSettingsRequest setEncoderSettingsRequest)
+        {
+            Bitrate = setEncoderSettingsRequest.EncoderBitRate;
+            Enable = setEncoderSettingsRequest.VideoEnable;
+            IntraFrameInterval = setEncoderSettingsRequest.IntraFrameInterval;
+            SetLatency(setEncoderSettingsRequest.Latency);
+            SetPixelDepth(setEncoderSettingsRequest.PixelDepth);
+            SetRateControl(setEncoderSettingsRequest.RateControl);
+            SetColorFormat(setEncoderSettingsRequest.ColorFormat);
+            SetFrameRate(setEncoderSettingsRequest.XvchevcFrameRate);
+            SetGOPStucture(setEncoderSettingsRequest.GOPStructure);
+        }
+
+        public bool Enable { get; set; }
+        public string Pixeldepth { get; set; }
+        public string ColorFormat { get; set; }
+        public string RateControl { get; set; }
+        public int Bitrate { get; set; }
+        public string Framerate { get; set; }
+        public int IntraFrameInterval { get; set; }
+        public string GOPStruct { get; set; }
+        public string Latency { get; set; }
+
+        /// <summary>
+        /// Maps ColorFormat422 to "4:2:2" and ColorFormat420 to "4:2:0"; these strings match what
+        /// GetStatusRetrieveVideoInfoResponse.SetColorFormat reads back.
+        /// </summary>
+        private void SetColorFormat(ColorFormat? colorFormat)
+        {
+            switch (colorFormat)
+            {
+                case EncoderSettingsEnums.ColorFormat.ColorFormat422: ColorFormat = "4:2:2"; break;
+                case EncoderSettingsEnums.ColorFormat.ColorFormat420: ColorFormat = "4:2:0"; break;
+            }
+        }
+        /// <summary>
+        /// Frame rate is sent as a fraction of the input rate, "full", "1/2", "1/4" or "1/8", not
+        /// as a number.
+        /// </summary>
+        private void SetFrameRate(FrameRate? frameRate)
+        {
+            switch (frameRate)
+            {
+                case FrameRate.FullFrameRate: Framerate = "full"; break;
+                case FrameRate.HalfFrameRate: Framerate = "1/2"; break;
+                case FrameRate.QuarterFrameRate: Framerate = "1/4"; break;
+                case FrameRate.EighthFrameRate: Framerate = "1/8"; break;
+            }
+        }
+        private void SetGOPStucture(GopStructure? structure)
+        {
+            switch (structure)
+            {
+                case GopStructure.IBBB: GOPStruct = "IBBB"; break;
+                case GopStructure.IPPP: GOPStruct = "IPPP"; break;
+            }
+        }
+        /// <summary>
+        /// Produces lower-case "cbr" or "capped vbr", the same forms SetRateControl compares
+        /// against after lowering the device reply.
+        /// </summary>
+        private void SetRateControl(RateControl? rateControl)
+        {
+            switch (rateControl)
+            {
+                case EncoderSettingsEnums.RateControl.Cbr: RateControl = "cbr"; break;
+                case EncoderSettingsEnums.RateControl.CappedVbr: RateControl = "capped vbr"; break;
+            }
+        }
+        /// <summary>
+        /// Pixel depth is sent as the text "10" or "8".
+        /// </summary>
+        private void SetPixelDepth(PixelDepth? pixelDepth)
+        {
+            switch (pixelDepth)
+            {
+                case PixelDepth.PixelDepth10: Pixeldepth = "10"; break;
+                case PixelDepth.PixelDepth8: Pixeldepth = "8"; break;
+            }
+        }
+        /// <summary>
+        /// Produces lower-case "low" or "normal" to match the read-back mapping.
+        /// </summary>
+        private void SetLatency(Latency? latency)
+        {
+            switch (latency)
+            {
+                case EncoderSettingsEnums.Latency.Low: Latency = "low"; break;
+                case EncoderSettingsEnums.Latency.Normal: Latency = "normal"; break;
+            }
+        }
+    }
+}
