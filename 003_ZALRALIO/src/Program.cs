@@ -70,7 +70,7 @@ namespace ZALRALIO
         /// </summary>
         public static void CopySettings()
         {
-            var settingsFile = Common.PATH_TO_SETTINGS_FOLDER + @"\appsettings.json";
+            var settingsFile = Path.Combine(Common.PATH_TO_SETTINGS_FOLDER, "appsettings.json");
 
             if (!File.Exists(settingsFile))
             {
@@ -81,7 +81,7 @@ namespace ZALRALIO
                         Directory.CreateDirectory(Common.PATH_TO_SETTINGS_FOLDER);
                     }
 
-                    var startFolder = Directory.GetCurrentDirectory() + @"\appsettings.json";
+                    var startFolder = Path.Combine(Directory.GetCurrentDirectory(), "appsettings.json");
                     File.Copy(startFolder, settingsFile, true);
                 }
             }

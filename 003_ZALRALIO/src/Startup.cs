@@ -60,7 +60,10 @@ namespace ZALRALIO
             {
                 options.Filters.Add(typeof(ValidateModelFilter));
                 options.Filters.Add(typeof(ZalralioExceptionFilter));
-            }).AddJsonFormatters();
+            }).AddNewtonsoftJson();
+            // [ApiController] would answer invalid models itself; suppressed so ValidateModelFilter
+            // and ZalralioExceptionFilter give the ZalralioErrorResponse.
+            services.Configure<ApiBehaviorOptions>(options => options.SuppressModelStateInvalidFilter = true);
 
             services.AddTransient<IPingService, PingService>();
 
@@ -136,14 +139,14 @@ namespace ZALRALIO
 
             services.AddSwaggerGen(c =>
             {
-                c.SwaggerDoc("v1", new Swashbuckle.AspNetCore.Swagger.Info { Title = "ZALRALIO API", Version = "v1" });
+                c.SwaggerDoc("v1", new Microsoft.OpenApi.Models.OpenApiInfo { Title = "ZALRALIO API", Version = "v1" });
             });
 
             services.AddDistributedMemoryCache();
 
             services.AddSession();
 
-            services.AddMvc()
+            services.AddMvc(options => options.EnableEndpointRouting = false)
                 .SetCompatibilityVersion(CompatibilityVersion.Version_2_1);
 
             services.AddSpaStaticFiles(configuration => { configuration.RootPath = ROOT_PATH; });
@@ -192,7 +195,8 @@ namespace ZALRALIO
                 loggerService.LogToFile(String.Format(RUN_CONFIGURE, "UseSignalR"));
                 // SignalR is mapped before MVC and the SPA fallback so /unithub requests reach the
                 // hub rather than the client app.
-                app.UseSignalR(route =>
+                app.UseRouting();
+                app.UseEndpoints(route =>
                 {
                     route.MapHub<ZalralioUnitHub>(new PathString("/unithub"));
                 });

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 
 namespace ZALRALIO.Core.Constants
 {
@@ -22,9 +23,9 @@ namespace ZALRALIO.Core.Constants
             {
                 if (pathToSettingsFolder == null)
                 {
-                    // Uses a backslash separator, so the path has Windows form, for example
-                    // %LOCALAPPDATA%\ZALRALIO\Settings\.
-                    pathToSettingsFolder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "\\ZALRALIO\\Settings\\";
+                    // Joined with the platform's separator and ending in it, for example
+                    // %LOCALAPPDATA%\ZALRALIO\Settings\ or ~/.local/share/ZALRALIO/Settings/.
+                    pathToSettingsFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "ZALRALIO", "Settings") + Path.DirectorySeparatorChar;
                 }
                 return pathToSettingsFolder;
             }

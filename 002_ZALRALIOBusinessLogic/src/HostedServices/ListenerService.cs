@@ -200,13 +200,13 @@ namespace ZALRALIO.BusinessLogic.HostedServices
                 {
                     message = evMessage;
 
-                    if (evMessage?.Type == MessageType.OperationSuccessful)
+                    if (evMessage?.Type == MessageType.Ok)
                     {
                         this.hubService.SendMessageToAll(message.Type.ToString(), message.Text, operationType);
                         this.loggerService.LogPassOperation(logMessage);
                         this.notificationService.PushUnitSuccess(operationGuid);
                     }
-                    else if (evMessage?.Type == MessageType.OperationFail)
+                    else if (evMessage?.Type == MessageType.Fail)
                     {
                         this.hubService.SendMessageToAll(message.Type.ToString(), message.Text, operationType);
                         this.loggerService.LogFailOperation(logMessage);
@@ -228,7 +228,7 @@ namespace ZALRALIO.BusinessLogic.HostedServices
             UDPMessageReceived -= messageListner;
             if (message == null)
             {
-                await this.hubService.SendMessageToAll(MessageType.OperationFail.ToString(), deviceIp, operationType);
+                await this.hubService.SendMessageToAll(MessageType.Fail.ToString(), deviceIp, operationType);
                 this.loggerService.LogFailOperation(logMessage);
                 this.notificationService.PushUnitFail(operationGuid);
             }
@@ -251,7 +251,7 @@ namespace ZALRALIO.BusinessLogic.HostedServices
                 if (unitFound == null && ((UnitDiscovered)evMessage)?.MACAdress == macAddress)
                 {
                     unitFound = evMessage;
-                    this.hubService.SendMessageToAll(MessageType.OperationSuccessful.ToString(), ((UnitDiscovered)evMessage).IP, OperationTypeEnum.NetworkChange);
+                    this.hubService.SendMessageToAll(MessageType.Ok.ToString(), ((UnitDiscovered)evMessage).IP, OperationTypeEnum.NetworkSettings);
                     this.loggerService.LogPassOperation(logMessage);
                     this.notificationService.PushUnitSuccess(operationGuid);
                 }
@@ -268,7 +268,7 @@ namespace ZALRALIO.BusinessLogic.HostedServices
             this.UnitFound -= listner;
             if (unitFound == null)
             {
-                await this.hubService.SendMessageToAll(MessageType.OperationFail.ToString(), deviceIp, OperationTypeEnum.NetworkChange);
+                await this.hubService.SendMessageToAll(MessageType.Fail.ToString(), deviceIp, OperationTypeEnum.NetworkSettings);
                 this.loggerService.LogFailOperation(logMessage);
                 this.notificationService.PushUnitFail(operationGuid);
             }
@@ -290,13 +290,13 @@ namespace ZALRALIO.BusinessLogic.HostedServices
                 {
                     message = evMessage;
 
-                    if (evMessage?.Type == MessageType.OperationSuccessful)
+                    if (evMessage?.Type == MessageType.Ok)
                     {
                         this.hubService.SendMessageToAll(message.Type.ToString(), message.Text, operationType);
                         this.loggerService.LogPassOperation(logMessage);
                         this.notificationService.PushUnitSuccessToBatch(operationGuid, operationType, deviceIp);
                     }
-                    else if (evMessage?.Type == MessageType.OperationFail)
+                    else if (evMessage?.Type == MessageType.Fail)
                     {
                         this.hubService.SendMessageToAll(message.Type.ToString(), message.Text, operationType);
                         this.loggerService.LogFailOperation(logMessage);
@@ -316,7 +316,7 @@ namespace ZALRALIO.BusinessLogic.HostedServices
             UDPMessageReceived -= messageListner;
             if (message == null)
             {
-                await this.hubService.SendMessageToAll(MessageType.OperationFail.ToString(), deviceIp, operationType);
+                await this.hubService.SendMessageToAll(MessageType.Fail.ToString(), deviceIp, operationType);
                 this.loggerService.LogFailOperation(logMessage);
                 this.notificationService.PushUnitFailToBatch(operationGuid, operationType, deviceIp);
             }

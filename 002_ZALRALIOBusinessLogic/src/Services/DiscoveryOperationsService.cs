@@ -54,7 +54,7 @@ namespace ZALRALIO.BusinessLogic.Services
 
             var message = $"CMD_SETIP;{unitNetworkSettings.IpAddressOld};{unitNetworkSettings.IpAddress};{unitNetworkSettings.SubnetMask};{unitNetworkSettings.DefaultGateway}";
 
-            listenerService.CreateUDPOperationResponseWaiter(operationGuid, OperationTypeEnum.Network, unitNetworkSettings.IpAddress,logModel);
+            listenerService.CreateUDPOperationResponseWaiter(operationGuid, OperationTypeEnum.NetworkSettings, unitNetworkSettings.IpAddress,logModel);
 
             SendMessage(message);
         }
@@ -70,7 +70,7 @@ namespace ZALRALIO.BusinessLogic.Services
                 OperationName = UnitOperationLogs.SetUnitCredentials
             };
 
-            listenerService.CreateUDPOperationResponseWaiter(operationGuid, OperationTypeEnum.Login, unitIp, logModel);
+            listenerService.CreateUDPOperationResponseWaiter(operationGuid, OperationTypeEnum.SetUserPassword, unitIp, logModel);
 
             SendMessage(message);
         }
@@ -86,7 +86,7 @@ namespace ZALRALIO.BusinessLogic.Services
                 OperationName = UnitOperationLogs.SetUnitCredentials
             };
 
-            listenerService.CreateUDPOperationResponseWaiterInBatch(operationGuid, OperationTypeEnum.Login, unitIp, logModel);
+            listenerService.CreateUDPOperationResponseWaiterInBatch(operationGuid, OperationTypeEnum.SetUserPassword, unitIp, logModel);
 
             SendMessage(message);
         }
@@ -118,7 +118,7 @@ namespace ZALRALIO.BusinessLogic.Services
                 OperationName = UnitOperationLogs.ChangeLedStatus
             };
 
-            listenerService.CreateUDPOperationResponseWaiter(operationGuid, OperationTypeEnum.Identify, unit.IP, logModel);
+            listenerService.CreateUDPOperationResponseWaiter(operationGuid, OperationTypeEnum.ToggleStatusLed, unit.IP, logModel);
 
             SendMessage(message);
         }

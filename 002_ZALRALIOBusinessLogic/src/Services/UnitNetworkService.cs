@@ -44,7 +44,7 @@ namespace ZALRALIO.BusinessLogic.Services
         {
             // The operation is registered with a count of 1 before the address check, so it is
             // registered even when the check below throws.
-            var operationGuid = this.notificationService.RegisterOperation(OperationTypeEnum.NetworkChange, 1);
+            var operationGuid = this.notificationService.RegisterOperation(OperationTypeEnum.NetworkSettings, 1);
 
             if (this.pingService.IsIpAddressUnavailable(unitNetworkSettings.IpAddress))
             {
@@ -63,7 +63,7 @@ namespace ZALRALIO.BusinessLogic.Services
         {
             // One operation covers the whole batch, and its expected count equals the number of
             // settings passed in.
-            var operationGuid = notificationService.RegisterOperation(OperationTypeEnum.NetworkChange, unitsNetworkSettings.Count);
+            var operationGuid = notificationService.RegisterOperation(OperationTypeEnum.NetworkSettings, unitsNetworkSettings.Count);
 
             // This overwrites each IpAddress in the list before any job is enqueued, so the jobs
             // and the returned list both carry the generated addresses.

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ZALRALIO.BusinessLogic.AdministrationOperationHelpers;
+using ZALRALIO.Core.Constants;
 using ZALRALIO.BusinessLogic.Hangfire.Interfaces;
 using ZALRALIO.BusinessLogic.Services.Interfaces;
 using Microsoft.AspNetCore.Mvc;
@@ -42,13 +42,13 @@ namespace ZALRALIO.Controllers
         {
             // The operation is registered with an expected count of 1, since exactly one
             // background task is queued for it.
-            var operationGuid = notificationService.RegisterOperation(OperationTypeEnum.HTTPS, 1);
+            var operationGuid = notificationService.RegisterOperation(OperationTypeEnum.SetUserPassword, 1);
             // The lambda captures the request values; the task runs later on the device
             // administration queue and reports progress under operationGuid.
-            hangfireQueue.EnqueueBackgroundTask(() => discoveryOperationsService.SetUnitCredentials(setUnitCredentials.DeviceName, setUnitCredentials.Ip, setUnitCredentials.UserName, setUnitCredentials.Password, operationGuid), ConstantStrings.HANGFIRE_DEVICE_ADMINISTRATION_QUEUE_NAME);
+            hangfireQueue.EnqueueBackgroundTask(() => discoveryOperationsService.SetUnitCredentials(setUnitCredentials.DeviceName, setUnitCredentials.Ip, setUnitCredentials.UserName, setUnitCredentials.Password, operationGuid));
             // Queued tasks are committed only after enqueueing, so the queue receives them
             // together.
-            hangfireQueue.CommitWork(name: ConstantStrings.HANGFIRE_DEVICE_ADMINISTRATION_QUEUE_NAME);
+            hangfireQueue.CommitWork(QueueType.DEVICE_ADMINISTRATION);
             return NoContent();
         }
 
@@ -58,14 +58,14 @@ namespace ZALRALIO.Controllers
         {
             // The expected task count equals the number of units, one enqueued job per unit, so
             // progress tracking can tell when the operation is finished.
-            var operationGuid = notificationService.RegisterOperation(OperationTypeEnum.HTTPS, setUnitsCredentials.Units.Count);
+            var operationGuid = notificationService.RegisterOperation(OperationTypeEnum.SetUserPassword, setUnitsCredentials.Units.Count);
             foreach (var unit in setUnitsCredentials.Units)
             {
                 // All units share the same username and password from the request; only name and
                 // IP vary per unit.
-                hangfireQueue.EnqueueBackgroundTask(() => discoveryOperationsService.SetUnitCredentials(unit.Name, unit.IP, setUnitsCredentials.UserName, setUnitsCredentials.Password, operationGuid), ConstantStrings.HANGFIRE_DEVICE_ADMINISTRATION_QUEUE_NAME);
+                hangfireQueue.EnqueueBackgroundTask(() => discoveryOperationsService.SetUnitCredentials(unit.Name, unit.IP, setUnitsCredentials.UserName, setUnitsCredentials.Password, operationGuid));
             }
-            hangfireQueue.CommitWork(name: ConstantStrings.HANGFIRE_DEVICE_ADMINISTRATION_QUEUE_NAME);
+            hangfireQueue.CommitWork(QueueType.DEVICE_ADMINISTRATION);
             return NoContent();
         }
         
@@ -103,9 +103,9 @@ namespace ZALRALIO.Controllers
             var operationGuid = notificationService.RegisterOperation(OperationTypeEnum.Reboot, units.Units.Count);
             foreach (var unit in units.Units)
             {
-                hangfireQueue.EnqueueBackgroundTask(() => discoveryOperationsService.RebootSingleUnit(unit, operationGuid), ConstantStrings.HANGFIRE_DEVICE_ADMINISTRATION_QUEUE_NAME);
+                hangfireQueue.EnqueueBackgroundTask(() => discoveryOperationsService.RebootSingleUnit(unit, operationGuid));
             }
-            hangfireQueue.CommitWork(name: ConstantStrings.HANGFIRE_DEVICE_ADMINISTRATION_QUEUE_NAME);
+            hangfireQueue.CommitWork(QueueType.DEVICE_ADMINISTRATION);
             return NoContent();
         }
 
@@ -113,15 +113,15 @@ namespace ZALRALIO.Controllers
         [Route("api/[controller]/dhcp")]
         public IActionResult SentDHCP(SentDHCPRequest units)
         {
-            var operationGuid = notificationService.RegisterOperation(OperationTypeEnum.SetDHCP, units.Units.Count);
+            var operationGuid = notificationService.RegisterOperation(OperationTypeEnum.NetworkSettings, units.Units.Count);
             foreach (var unit in units.Units)
             {
-                hangfireQueue.EnqueueBackgroundTask(() => discoveryOperationsService.SentDHCP(unit, operationGuid), ConstantStrings.HANGFIRE_DEVICE_ADMINISTRATION_QUEUE_NAME);
+                hangfireQueue.EnqueueBackgroundTask(() => discoveryOperationsService.SentDHCP(unit, operationGuid));
                 // The unit is dropped from the discovered list right away, while its DHCP job may
                 // still be waiting in the queue; it has to be found again by discovery.
                 discoveryService.RemoveUnitFromFoundedUnitsList(unit.IP);
             }
-            hangfireQueue.CommitWork(name: ConstantStrings.HANGFIRE_DEVICE_ADMINISTRATION_QUEUE_NAME);
+            hangfireQueue.CommitWork(QueueType.DEVICE_ADMINISTRATION);
 
             return NoContent();
         }
@@ -132,12 +132,12 @@ namespace ZALRALIO.Controllers
         {
             // Each unit's blink state is toggled by its own queued job; all of them report under
             // one operation.
-            var operationGuid = notificationService.RegisterOperation(OperationTypeEnum.BlinkLeds, request.Units.Count);
+            var operationGuid = notificationService.RegisterOperation(OperationTypeEnum.ToggleStatusLed, request.Units.Count);
             foreach (var unit in request.Units)
             {
-                hangfireQueue.EnqueueBackgroundTask(() => discoveryOperationsService.ToggleBlink(unit, operationGuid), ConstantStrings.HANGFIRE_DEVICE_ADMINISTRATION_QUEUE_NAME);
+                hangfireQueue.EnqueueBackgroundTask(() => discoveryOperationsService.ToggleBlink(unit, operationGuid));
             }
-            hangfireQueue.CommitWork(name: ConstantStrings.HANGFIRE_DEVICE_ADMINISTRATION_QUEUE_NAME);
+            hangfireQueue.CommitWork(QueueType.DEVICE_ADMINISTRATION);
             return NoContent();
 
         }

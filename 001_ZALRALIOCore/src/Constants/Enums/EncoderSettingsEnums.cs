@@ -75,7 +75,12 @@ namespace ZALRALIO.Core.Constants.Enums
             RTP = 0,
             RTSP = 1,
             MPEG2TS = 3,
-            TS_UDP = 4
+            TS_UDP = 4,
+            MPEG2TSHEVC = 5,
+            UdpMpegTs = 6,
+            RtspMpegTs = 7,
+            RtpMpegTs = 8,
+            Srt = 9
         }
     }
 }

@@ -1,6 +1,5 @@
 using System.Text;
 using ZALRALIO.Core.Constants.Enums;
-using ZALRALIO.Core.Models.Entities.Interfaces;
 
 namespace ZALRALIO.Core.Models.Entities
 {

@@ -1,6 +1,5 @@
 using System.Text;
 using ZALRALIO.Core.Constants.Enums;
-using ZALRALIO.Core.Models.Entities.Interfaces;
 using static ZALRALIO.Core.Constants.Enums.EncoderSettingsEnums;
 
 namespace ZALRALIO.Core.Models.Entities

@@ -1,6 +1,6 @@
 using UnitsApi.Models.Requests;
 using ZALRALIO.Core.Constants.Enums;
-using ZALRALIO.Core.Constants.Enums.EncoderSettingsEnums;
+using static ZALRALIO.Core.Constants.Enums.EncoderSettingsEnums;
 
 namespace ZALRALIO.Models.Requests
 {

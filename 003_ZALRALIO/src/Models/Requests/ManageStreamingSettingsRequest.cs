@@ -1,7 +1,7 @@
 using UnitsApi.Models.Requests;
 using ZALRALIO.Attributes.Validation;
 using ZALRALIO.Core.Constants.Enums;
-using ZALRALIO.Core.Constants.Enums.EncoderSettingsEnums;
+using static ZALRALIO.Core.Constants.Enums.EncoderSettingsEnums;
 using StreamingMode = ZALRALIO.Core.Constants.Enums.EncoderSettingsEnums.StreamingMode;
 
 namespace ZALRALIO.Models.Requests

@@ -1,6 +1,6 @@
 using System.ComponentModel.DataAnnotations;
 using ZALRALIO.Core.Constants.Enums;
-using ZALRALIO.Core.Constants.Enums.EncoderSettingsEnums;
+using static ZALRALIO.Core.Constants.Enums.EncoderSettingsEnums;
 using ZALRALIO.Core.Models.Profile;
 
 namespace ZALRALIO.Models.Requests

@@ -137,29 +137,29 @@ namespace UnitsApi.Models.Responses
             }
             else if (string.Equals(audioSource, "line-in"))
             {
-                AudioSource = AudioSource.Line_In;
+                AudioSource = AudioSource.LineIn;
             }
         }
         private void SetPixelDepth(string pixelDepth)
         {
             if (string.Equals(pixelDepth, "10"))
             {
-                PixelDepth = PixelDepth.PixelDepth10;
+                PixelDepth = PixelDepth.TenBitPerPixel;
             }
             else if (string.Equals(pixelDepth, "8"))
             {
-                PixelDepth = PixelDepth.PixelDepth8;
+                PixelDepth = PixelDepth.EightBitPerPixel;
             }
         }
         private void SetColorFormat(string colorFormat)
         {
             if (string.Equals(colorFormat, "4:2:2"))
             {
-                ColorFormat = ColorFormat.ColorFormat422;
+                ColorFormat = ColorFormat.FOUR_TWO_TWO;
             }
             else if (string.Equals(colorFormat, "4:2:0"))
             {
-                ColorFormat = ColorFormat.ColorFormat420;
+                ColorFormat = ColorFormat.FOUR_TWO_ZERO;
             }
         }
         /// <summary>
@@ -170,11 +170,11 @@ namespace UnitsApi.Models.Responses
             rateControl = rateControl.ToLower();
             if (string.Equals(rateControl, "capped vbr"))
             {
-                RateControl = RateControl.CappedVbr;
+                RateControl = RateControl.CAPPED_VBR;
             }
             else if (string.Equals(rateControl, "cbr"))
             {
-                RateControl = RateControl.Cbr;
+                RateControl = RateControl.CBR;
             }
         }
         /// <summary>
@@ -186,19 +186,19 @@ namespace UnitsApi.Models.Responses
             frameRate = frameRate.ToLower();
             if (string.Equals(frameRate, "full"))
             {
-                XVCHEVCFrameRate = ZALRALIO.Core.Constants.Enums.EncoderSettingsEnums.FrameRate.FullFrameRate;
+                XVCHEVCFrameRate = ZALRALIO.Core.Constants.Enums.EncoderSettingsEnums.FrameRate.Full;
             }
             else if (string.Equals(frameRate, "1/2"))
             {
-                XVCHEVCFrameRate = ZALRALIO.Core.Constants.Enums.EncoderSettingsEnums.FrameRate.HalfFrameRate;
+                XVCHEVCFrameRate = ZALRALIO.Core.Constants.Enums.EncoderSettingsEnums.FrameRate.Half;
             }
             else if (string.Equals(frameRate, "1/4"))
             {
-                XVCHEVCFrameRate = ZALRALIO.Core.Constants.Enums.EncoderSettingsEnums.FrameRate.QuarterFrameRate;
+                XVCHEVCFrameRate = ZALRALIO.Core.Constants.Enums.EncoderSettingsEnums.FrameRate.Quarter;
             }
             else if (string.Equals(frameRate, "1/8"))
             {
-                XVCHEVCFrameRate = ZALRALIO.Core.Constants.Enums.EncoderSettingsEnums.FrameRate.EighthFrameRate;
+                XVCHEVCFrameRate = ZALRALIO.Core.Constants.Enums.EncoderSettingsEnums.FrameRate.Eighth;
             }
         }
         private void SetLatency(string latency)

@@ -45,7 +45,7 @@ namespace UnitsApi.Models.UnitApi.Requests.HEVC
             switch (audioSource)
             {
                 case AudioSource.HDMI: Source = "HDMI"; break;
-                case AudioSource.Line_In: Source = "line-in"; break;
+                case AudioSource.LineIn: Source = "line-in"; break;
             }
         }
     }

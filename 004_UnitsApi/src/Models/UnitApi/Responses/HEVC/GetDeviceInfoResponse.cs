@@ -16,21 +16,21 @@ namespace UnitsApi.Models.UnitApi.Responses.HEVC
 
         /// <summary>
         /// Maps the exact Model text to a DeviceModel; any other text, including null, gives
-        /// Unknown.
+        /// OTHER.
         /// </summary>
         public DeviceModel GetDeviceModel()
         {
             if (Model == "XVC-HEVC")
             {
-                return DeviceModel.XVC2100;
+                return DeviceModel.XVCHEVC;
             }
 
             if (Model == "X500E")
             {
-                return DeviceModel.XVC500E;
+                return DeviceModel.X500E;
             }
 
-            return DeviceModel.Unknown;
+            return DeviceModel.OTHER;
         }
     }
 }

@@ -46,15 +46,15 @@ namespace UnitsApi.Models.UnitsApi.Requests.HEVC
         public string Latency { get; set; }
 
         /// <summary>
-        /// Maps ColorFormat422 to "4:2:2" and ColorFormat420 to "4:2:0"; these strings match what
+        /// Maps FOUR_TWO_TWO to "4:2:2" and FOUR_TWO_ZERO to "4:2:0"; these strings match what
         /// GetStatusRetrieveVideoInfoResponse.SetColorFormat reads back.
         /// </summary>
         private void SetColorFormat(ColorFormat? colorFormat)
         {
             switch (colorFormat)
             {
-                case EncoderSettingsEnums.ColorFormat.ColorFormat422: ColorFormat = "4:2:2"; break;
-                case EncoderSettingsEnums.ColorFormat.ColorFormat420: ColorFormat = "4:2:0"; break;
+                case EncoderSettingsEnums.ColorFormat.FOUR_TWO_TWO: ColorFormat = "4:2:2"; break;
+                case EncoderSettingsEnums.ColorFormat.FOUR_TWO_ZERO: ColorFormat = "4:2:0"; break;
             }
         }
         /// <summary>
@@ -65,10 +65,10 @@ namespace UnitsApi.Models.UnitsApi.Requests.HEVC
         {
             switch (frameRate)
             {
-                case FrameRate.FullFrameRate: Framerate = "full"; break;
-                case FrameRate.HalfFrameRate: Framerate = "1/2"; break;
-                case FrameRate.QuarterFrameRate: Framerate = "1/4"; break;
-                case FrameRate.EighthFrameRate: Framerate = "1/8"; break;
+                case FrameRate.Full: Framerate = "full"; break;
+                case FrameRate.Half: Framerate = "1/2"; break;
+                case FrameRate.Quarter: Framerate = "1/4"; break;
+                case FrameRate.Eighth: Framerate = "1/8"; break;
             }
         }
         private void SetGOPStucture(GopStructure? structure)
@@ -87,8 +87,8 @@ namespace UnitsApi.Models.UnitsApi.Requests.HEVC
         {
             switch (rateControl)
             {
-                case EncoderSettingsEnums.RateControl.Cbr: RateControl = "cbr"; break;
-                case EncoderSettingsEnums.RateControl.CappedVbr: RateControl = "capped vbr"; break;
+                case EncoderSettingsEnums.RateControl.CBR: RateControl = "cbr"; break;
+                case EncoderSettingsEnums.RateControl.CAPPED_VBR: RateControl = "capped vbr"; break;
             }
         }
         /// <summary>
@@ -98,8 +98,8 @@ namespace UnitsApi.Models.UnitsApi.Requests.HEVC
         {
             switch (pixelDepth)
             {
-                case PixelDepth.PixelDepth10: Pixeldepth = "10"; break;
-                case PixelDepth.PixelDepth8: Pixeldepth = "8"; break;
+                case PixelDepth.TenBitPerPixel: Pixeldepth = "10"; break;
+                case PixelDepth.EightBitPerPixel: Pixeldepth = "8"; break;
             }
         }
         /// <summary>
