@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using Microsoft.AspNetCore.Hosting;
 using Microsoft.AspNetCore.Mvc.Testing;
+using Microsoft.Extensions.Configuration;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -31,6 +33,11 @@ namespace ZALRALIO.Tests
         /// </summary>
         public string EnvironmentName { get; set; } = "Production";
 
+        /// <summary>
+        /// Settings that win over the settings file, as command-line arguments would.
+        /// </summary>
+        public Dictionary<string, string> Settings { get; } = new Dictionary<string, string>();
+
         public string SettingsFile => Path.Combine(SettingsFolder, "appsettings.json");
 
         /// <summary>
@@ -53,6 +60,7 @@ namespace ZALRALIO.Tests
         {
             builder.UseEnvironment(EnvironmentName);
             builder.UseContentRoot(AppContext.BaseDirectory);
+            builder.ConfigureAppConfiguration((context, config) => config.AddInMemoryCollection(Settings));
         }
     }
 }

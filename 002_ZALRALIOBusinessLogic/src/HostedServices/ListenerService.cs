@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Net.Sockets;
+using System.Runtime.InteropServices;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -102,7 +103,10 @@ namespace ZALRALIO.BusinessLogic.HostedServices
                     // ReuseAddress is set before Bind so that several sockets, and other
                     // processes, can share the discovery port.
                     udpClient.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
-                    udpClient.Client.Bind(new IPEndPoint(localIP, settingProviderService.MulticastDiscoveryPort));
+                    // Linux hands a socket only the datagrams sent to the address it is bound to, so
+                    // there it binds to the group address rather than the adapter's.
+                    var bindAddress = RuntimeInformation.IsOSPlatform(OSPlatform.Windows) ? localIP : multicastAddress;
+                    udpClient.Client.Bind(new IPEndPoint(bindAddress, settingProviderService.MulticastDiscoveryPort));
                     // Joining on the given local interface makes each socket receive the group
                     // traffic of its own adapter.
                     udpClient.JoinMulticastGroup(multicastAddress, localIP);

@@ -122,7 +122,7 @@ namespace UnitsApi.Domain
 
         /// <summary>
         /// Same TCP check as CheckUnitIsOnline, but it also ignores AggregateExceptions that wrap
-        /// an ExtendedSocketException.
+        /// a SocketException.
         /// </summary>
         private bool CheckIsHostResponseToTcp(string ip)
         {
@@ -144,8 +144,9 @@ namespace UnitsApi.Domain
                 }
                 catch (AggregateException ex)
                 {
-                    // The type is matched by name, so no reference to that type is needed.
-                    if (!ex.InnerException.GetType().Name.Equals(EXTENDED_SOKET_EXCEPTION_NAME))
+                    // A failed connect wraps a SocketException: an ExtendedSocketException on older
+                    // runtimes, a plain SocketException on newer ones.
+                    if (!(ex.InnerException is SocketException))
                     {
                         throw ex;
                     }
