@@ -44,7 +44,7 @@ namespace ZALRALIO.Tests
         /// Common caches the settings folder on first read, so every host of this process shares
         /// one temporary data folder.
         /// </summary>
-        private static string PrepareSettingsFolder()
+        public static string PrepareSettingsFolder()
         {
             if (Environment.GetEnvironmentVariable("ZALRALIO_TESTS_DATA") == null)
             {
