@@ -114,6 +114,28 @@ namespace ZALRALIO.Tests
             }
         }
 
+        [Fact]
+        public async Task OpenWebUIHandsTheUnitsAddressToTheBrowserLauncher()
+        {
+            var record = Path.Combine(host.SettingsFolder, "xdg-open.record");
+            File.Delete(record);
+            Environment.SetEnvironmentVariable("XDG_OPEN_RECORD", record);
+            Environment.SetEnvironmentVariable("PATH", Path.Combine(ZalralioHost.RepositoryRoot(), "stubs", "bin") + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+
+            var opened = await client.PostAsync("api/OSOperation/openWebUI", Json(new JObject { ["unitIp"] = "10.213.0.50" }));
+            var notAnAddress = await client.PostAsync("api/OSOperation/openWebUI", Json(new JObject { ["unitIp"] = "10.213.0.x" }));
+
+            Assert.Equal(HttpStatusCode.NoContent, opened.StatusCode);
+            Assert.Equal(HttpStatusCode.NoContent, notAnAddress.StatusCode);
+            for (var i = 0; i < 50 && !File.Exists(record); i++)
+            {
+                await Task.Delay(100);
+            }
+
+            await Task.Delay(500);
+            Assert.Equal(new[] { "http://10.213.0.50" }, File.ReadAllLines(record));
+        }
+
         private static StringContent Json(JToken body) => new StringContent(body.ToString(), Encoding.UTF8, "application/json");
 
         private JObject ReadSettingsFile() => (JObject)JObject.Parse(File.ReadAllText(host.SettingsFile))["AppSettings"];

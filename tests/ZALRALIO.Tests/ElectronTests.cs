@@ -58,13 +58,7 @@ namespace ZALRALIO.Tests
             public StandIn()
             {
                 ZalralioHost.PrepareSettingsFolder();
-                var root = AppContext.BaseDirectory;
-                while (!File.Exists(Path.Combine(root, "ZALRALIO.sln")))
-                {
-                    root = Path.GetDirectoryName(root);
-                }
-
-                var startInfo = new ProcessStartInfo("node", Path.Combine(root, "stubs", "electron", "main.js"))
+                var startInfo = new ProcessStartInfo("node", Path.Combine(ZalralioHost.RepositoryRoot(), "stubs", "electron", "main.js"))
                 {
                     RedirectStandardOutput = true,
                     UseShellExecute = false

@@ -56,6 +56,20 @@ namespace ZALRALIO.Tests
             return Path.Combine(Environment.GetEnvironmentVariable("ZALRALIO_TESTS_DATA"), "ZALRALIO", "Settings");
         }
 
+        /// <summary>
+        /// The checkout's root, where ZALRALIO.sln stands.
+        /// </summary>
+        public static string RepositoryRoot()
+        {
+            var root = AppContext.BaseDirectory;
+            while (!File.Exists(Path.Combine(root, "ZALRALIO.sln")))
+            {
+                root = Path.GetDirectoryName(root);
+            }
+
+            return root;
+        }
+
         protected override void ConfigureWebHost(IWebHostBuilder builder)
         {
             builder.UseEnvironment(EnvironmentName);
