@@ -107,9 +107,9 @@ namespace UnitsApi.Domain
 
             Ping pinger = new Ping();
 
-            // Ping.Send takes the timeout in milliseconds, while the TCP checks read the same
-            // setting as seconds.
-            PingReply reply = pinger.Send(ip, settingProviderService.TcpRequestTimeout);
+            // Ping.Send takes the timeout in milliseconds; the setting is in seconds, as the TCP
+            // checks read it.
+            PingReply reply = pinger.Send(ip, settingProviderService.TcpRequestTimeout * 1000);
 
             if (reply.Status != IPStatus.Success)
             {
