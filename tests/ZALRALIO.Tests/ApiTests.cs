@@ -95,7 +95,7 @@ namespace ZALRALIO.Tests
 
             Assert.Equal(HttpStatusCode.BadRequest, response.StatusCode);
             var error = JObject.Parse(await response.Content.ReadAsStringAsync());
-            Assert.Equal(1000, (int)error["code"]);
+            Assert.Equal(4000, (int)error["code"]);
             Assert.Equal("Invalid model", (string)error["message"]);
             Assert.NotNull(error["properties"]["GridsSettings"]);
         }

@@ -5,9 +5,11 @@ using System.Net.Http;
 using System.Net.Http.Json;
 using System.Text.Json;
 using System.Threading.Tasks;
+using Microsoft.Extensions.DependencyInjection;
 using Xunit;
 using ZALRALIO.Core.Constants.Enums;
 using ZALRALIO.Core.Constants.Resources;
+using ZALRALIO.Core.HostedServices.Interfaces;
 
 namespace ZALRALIO.Tests
 {
@@ -145,19 +147,42 @@ namespace ZALRALIO.Tests
         [Fact]
         public async Task NoticesMissedWhileNoClientWasConnectedAreSentOnConnect()
         {
-            var leaving = await units.ConnectAsync(new ConcurrentQueue<HubNotice>());
-            await leaving.DisposeAsync();
+            await units.Hub.StopAsync();
             await Task.Delay(500);
 
-            var mark = units.Notices.Count;
             await Post("api/DeviceAdministration/reboot", new { units = new[] { new { name = "UNIT-04", ip = "10.213.0.13" } } });
-            await AssertOk(mark, OperationTypeEnum.Reboot, "10.213.0.13");
+            await Task.Delay(3000);
 
             var late = new ConcurrentQueue<HubNotice>();
             var lateConnection = await units.ConnectAsync(late);
             Assert.NotNull(await units.WaitForNotice(late, "Ok", a => a[0].GetString() == "10.213.0.13"));
             Assert.NotNull(await units.WaitForNotice(late, SignalRMessages.OperationCompleted, a => a[0].GetProperty("operationType").GetInt32() == (int)OperationTypeEnum.Reboot));
+            await units.Hub.StartAsync();
             await lateConnection.DisposeAsync();
+        }
+
+        [Fact]
+        public async Task ResultsPushedFromManyThreadsCompleteTheOperationOnce()
+        {
+            var notificationService = units.Host.Services.GetRequiredService<INotificationService>();
+            var mark = units.Notices.Count;
+            var operationGuid = notificationService.RegisterOperation(OperationTypeEnum.FwUpgrade, 20000);
+
+            Parallel.For(0, 20000, i =>
+            {
+                if (i % 2 == 0)
+                {
+                    notificationService.PushUnitSuccess(operationGuid);
+                }
+                else
+                {
+                    notificationService.PushUnitFail(operationGuid);
+                }
+            });
+
+            await AssertCompleted(mark, OperationTypeEnum.FwUpgrade, 10000, 10000);
+            await Task.Delay(1000);
+            Assert.Single(units.Notices.Skip(mark), n => n.Method == SignalRMessages.OperationCompleted);
         }
 
         private static string Ip(JsonElement unit) => unit.GetProperty("ip").GetString();

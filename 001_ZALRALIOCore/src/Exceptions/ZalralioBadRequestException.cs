@@ -27,9 +27,8 @@ namespace ZALRALIO.Core.Exceptions
         }
 
         /// <summary>
-        /// This hides the base Code and does not override it. Only code holding a reference of this
-        /// static type sees 4000.
+        /// This overrides the base Code, so 4000 is seen through any reference type.
         /// </summary>
-        public virtual new int Code => 4000;
+        public override int Code => 4000;
     }
 }

@@ -5,9 +5,8 @@ using ZALRALIO.Core.Constants.Resources;
 namespace ZALRALIO.Core.Exceptions
 {
     /// <summary>
-    /// Base for the tool's errors, with a numeric Code that callers can report. Subclasses that
-    /// declare Code with new hide it instead of overriding it, so code holding an ZalralioException
-    /// reference sees 1000 for those.
+    /// Base for the tool's errors, with a numeric Code that callers can report. Subclasses
+    /// override Code, so code holding an ZalralioException reference sees their own code.
     /// </summary>
     public class ZalralioException : Exception
     {

@@ -27,9 +27,8 @@ namespace ZALRALIO.Core.Exceptions
         }
 
         /// <summary>
-        /// This hides the base Code and does not override it, so an ZalralioException reference
-        /// still reads 1000.
+        /// This overrides the base Code, so 3000 is seen through any reference type.
         /// </summary>
-        public virtual new int Code => 3000;
+        public override int Code => 3000;
     }
 }

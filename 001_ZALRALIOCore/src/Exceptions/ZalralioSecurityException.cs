@@ -27,8 +27,8 @@ namespace ZALRALIO.Core.Exceptions
         }
 
         /// <summary>
-        /// This hides the base Code and does not override it, so a base reference still reads 1000.
+        /// This overrides the base Code, so a base reference also reads 2000.
         /// </summary>
-        public virtual new int Code => 2000;
+        public override int Code => 2000;
     }
 }

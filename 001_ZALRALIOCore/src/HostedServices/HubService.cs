@@ -9,6 +9,7 @@ using ZALRALIO.Core.Constants.Enums;
 using System.Threading.Tasks;
 using ZALRALIO.Core.Models.SignalR;
 using System.Collections.Concurrent;
+using System.Threading;
 
 namespace ZALRALIO.Core.HostedServices
 {
@@ -17,9 +18,9 @@ namespace ZALRALIO.Core.HostedServices
         private readonly ILoggerService loggerService;
         private readonly IHubContext<ZalralioUnitHub> hubContext;
         /// <summary>
-        /// One flag shared by all clients: any disconnect sets it and any connect clears it.
+        /// Clients connected now: notices are queued only while there are none.
         /// </summary>
-        private bool isDisconnected;
+        private int connectedClientsCount;
         private ConcurrentQueue<Tuple<string, object, object>> missedMessages = new ConcurrentQueue<Tuple<string, object, object>>();
 
         public HubService(ILoggerService loggerService, IHubContext<ZalralioUnitHub> hubContext)
@@ -29,12 +30,12 @@ namespace ZALRALIO.Core.HostedServices
         }
 
         /// <summary>
-        /// While the flag is set the notice is queued and still sent, so clients reconnecting later
-        /// receive it twice. A null second argument chooses the one-argument send.
+        /// While no client is connected the notice is queued for the next one that connects. A null
+        /// second argument chooses the one-argument send.
         /// </summary>
         public Task SendMessageToAll(string method, object message1, object message2 = null)
         {
-            if(isDisconnected)
+            if(Volatile.Read(ref connectedClientsCount) == 0)
             {
                 missedMessages.Enqueue(new Tuple<string, object, object>(method, message1, message2));
             }
@@ -49,31 +50,30 @@ namespace ZALRALIO.Core.HostedServices
         
         public async Task OnConnectedAsync()
         {
-            isDisconnected = false;
+            Interlocked.Increment(ref connectedClientsCount);
             loggerService.LogToFileAsync($"OnConnectedAsync");
 
             if(!missedMessages.IsEmpty)
             {
-                // Replays queued notices to all clients in their queue order. The sends are not
-                // awaited, and Clear drops anything enqueued during the loop.
-                foreach(var message in missedMessages)
+                // Replays queued notices to all clients in their queue order, each taken from the
+                // queue as it is sent, so one enqueued during the loop is sent too.
+                while(missedMessages.TryDequeue(out var message))
                 {
                     if(message.Item3 == null)
                     {
-                        hubContext.Clients.All.SendAsync(message.Item1, message.Item2);
+                        await hubContext.Clients.All.SendAsync(message.Item1, message.Item2);
                     }
                     else
                     {
-                        hubContext.Clients.All.SendAsync(message.Item1, message.Item2, message.Item3);
+                        await hubContext.Clients.All.SendAsync(message.Item1, message.Item2, message.Item3);
                     }
                 }
-                missedMessages.Clear();
             }
         }
 
         public async Task OnDisconnectedAsync(Exception exception) 
         {
-            isDisconnected = true;
+            Interlocked.Decrement(ref connectedClientsCount);
             loggerService.LogToFileAsync($"OnDisconnectedAsync");
             if(exception != null)
             {

@@ -6,6 +6,7 @@ using ZALRALIO.Core.Hub;
 using ZALRALIO.Core.Constants.Resources;
 using ZALRALIO.Core.Constants.Enums;
 using ZALRALIO.Core.HostedServices.Interfaces;
+using System.Threading;
 using System.Threading.Tasks;
 using ZALRALIO.Core.Models.Logs;
 
@@ -126,13 +127,13 @@ namespace ZALRALIO.Core.HostedServices
         }
 
         /// <summary>
-        /// The notice is sent without awaiting and before the counter rises; the plain increment is
-        /// not atomic, so concurrent logs can lose counts.
+        /// The notice is sent without awaiting and before the counter rises; the increment is
+        /// atomic, as logs come from several threads.
         /// </summary>
         private void IncreamentCountOfUnreadLogs(LogInfo logInfo)
         {
             hubContext.Clients.All.SendAsync(SignalRMessages.NewLogRaised, logInfo);
-            countUnreadLogs++;
+            Interlocked.Increment(ref countUnreadLogs);
         }
     }
 }

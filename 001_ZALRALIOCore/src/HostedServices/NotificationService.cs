@@ -87,7 +87,11 @@ namespace ZALRALIO.Core.HostedServices
 
             if (operationDetails != null)
             {
-                operationDetails.SuccessUnitsCount++;
+                // Units report from several threads, so each count is raised under a lock.
+                lock (operationDetails)
+                {
+                    operationDetails.SuccessUnitsCount++;
+                }
                 CheckIfFinishedAndCompleteWatch(operationGuid, operationDetails);
             }
         }
@@ -99,9 +103,12 @@ namespace ZALRALIO.Core.HostedServices
 
             if (operationsBatchDetails != null)
             {
-                // Throws if the type was not registered in this batch. The counters are plain
-                // increments, so simultaneous pushes for one unit type can lose counts.
-                operationsBatchDetails.Operations[operationType].SuccessUnitsCount++;
+                // Throws if the type was not registered in this batch. Units report from several
+                // threads, so each count is raised under a lock.
+                lock (operationsBatchDetails)
+                {
+                    operationsBatchDetails.Operations[operationType].SuccessUnitsCount++;
+                }
 
                 if (operationsBatchDetails.OperationsCallbacks != null && operationsBatchDetails.OperationsCallbacks.ContainsKey(operationType))
                 {
@@ -119,7 +126,10 @@ namespace ZALRALIO.Core.HostedServices
 
             if (operationDetails != null)
             {
-                operationDetails.FailedUnitsCount++;
+                lock (operationDetails)
+                {
+                    operationDetails.FailedUnitsCount++;
+                }
                 CheckIfFinishedAndCompleteWatch(operationGuid, operationDetails);
             }
         }
@@ -141,7 +151,10 @@ namespace ZALRALIO.Core.HostedServices
 
             if (operationsBatchDetails != null)
             {
-                operationsBatchDetails.Operations[operationType].FailedUnitsCount++;
+                lock (operationsBatchDetails)
+                {
+                    operationsBatchDetails.Operations[operationType].FailedUnitsCount++;
+                }
                 if (operationsBatchDetails.OperationsCallbacks != null && operationsBatchDetails.OperationsCallbacks.ContainsKey(operationType))
                 {
                     operationsBatchDetails.OperationsCallbacks[operationType].Invoke(unitIp, OperationStatus.Fail);
@@ -156,21 +169,21 @@ namespace ZALRALIO.Core.HostedServices
             // the entry is gone by then and they are ignored.
             if (operationDetails.UnitsTotalCount <= operationDetails.SuccessUnitsCount + operationDetails.FailedUnitsCount)
             {
-                // The removed instance replaces the parameter; two threads finishing together
-                // could both send.
-                operationsInProcess.TryRemove(operationGuid, out operationDetails);
-
-                hubService.SendMessageToAll(SignalRMessages.OperationCompleted, operationDetails);
+                // Only the thread that removes the entry sends, so two threads finishing together
+                // send one notice.
+                if (operationsInProcess.TryRemove(operationGuid, out operationDetails))
+                {
+                    hubService.SendMessageToAll(SignalRMessages.OperationCompleted, operationDetails);
+                }
             }
         }
 
         private void CheckIfBatchFinishedAndCompleteWatch(Guid operationGuid, OperationsBatchDetails operationsBatchDetails)
         {
-            if (operationsBatchDetails.IsCompleted)
+            // Each operation of the finished batch is sent as its own completed notice, by the
+            // thread that removes the batch.
+            if (operationsBatchDetails.IsCompleted && operationsBatchesInProcess.TryRemove(operationGuid, out operationsBatchDetails))
             {
-                // Each operation of the finished batch is sent as its own completed notice.
-                operationsBatchesInProcess.TryRemove(operationGuid, out operationsBatchDetails);
-
                 var operations = operationsBatchDetails.Operations.Values;
                 foreach (var operation in operations)
                 {

@@ -27,8 +27,8 @@ namespace ZALRALIO.Core.Exceptions.Group
         }
 
         /// <summary>
-        /// This hides the parent Code. It shares 3002 with UnitNotFoundException.
+        /// This overrides the parent Code. It shares 3002 with UnitNotFoundException.
         /// </summary>
-        public virtual new int Code => 3002;
+        public override int Code => 3002;
     }
 }

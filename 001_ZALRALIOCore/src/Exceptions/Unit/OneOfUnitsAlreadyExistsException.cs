@@ -31,8 +31,8 @@ namespace ZALRALIO.Core.Exceptions.Unit
         }
 
         /// <summary>
-        /// This hides the base Code, so a base reference reads 1000.
+        /// This overrides the base Code, so a base reference also reads 6002.
         /// </summary>
-        public virtual new int Code => 6002;
+        public override int Code => 6002;
     }
 }

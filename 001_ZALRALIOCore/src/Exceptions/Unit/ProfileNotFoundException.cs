@@ -6,17 +6,13 @@ namespace ZALRALIO.Core.Exceptions.Unit
 {
     public class ProfileNotFoundException : ZalralioException
     {
-        /// <summary>
-        /// Uses the profile-already-exists messages, so the text does not describe a missing
-        /// profile.
-        /// </summary>
         public ProfileNotFoundException()
-            : base(ExceptionMessages.ProfileAlredyExistException)
+            : base(ExceptionMessages.ProfileNotFoundException)
         {
         }
 
         public ProfileNotFoundException(int profileId)
-            : base(string.Format(ExceptionMessages.ProfileAlredyExistExceptionFormat, profileId))
+            : base(string.Format(ExceptionMessages.ProfileNotFoundExceptionFormat, profileId))
         {
         }
 

@@ -31,8 +31,8 @@ namespace ZALRALIO.Core.Exceptions.Unit
         }
 
         /// <summary>
-        /// This hides the parent Code. The value 3002 is shared with GroupNotFoundException.
+        /// This overrides the parent Code. The value 3002 is shared with GroupNotFoundException.
         /// </summary>
-        public virtual new int Code => 3002;
+        public override int Code => 3002;
     }
 }

@@ -27,9 +27,9 @@ namespace ZALRALIO.Core.Exceptions.Unit
         }
 
         /// <summary>
-        /// This hides the base Code. The value 7001 is shared with UnitsUpgradeLimitException, so
+        /// This overrides the base Code. The value 7001 is shared with UnitsUpgradeLimitException, so
         /// the code alone cannot tell the two apart.
         /// </summary>
-        public virtual new int Code => 7001;
+        public override int Code => 7001;
     }
 }

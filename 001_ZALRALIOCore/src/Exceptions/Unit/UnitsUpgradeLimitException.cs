@@ -27,8 +27,8 @@ namespace ZALRALIO.Core.Exceptions.Unit
         }
 
         /// <summary>
-        /// This hides the base Code. It shares 7001 with UnitsUpgradeInProgressException.
+        /// This overrides the base Code. It shares 7001 with UnitsUpgradeInProgressException.
         /// </summary>
-        public virtual new int Code => 7001;
+        public override int Code => 7001;
     }
 }

@@ -5,9 +5,9 @@ using ZALRALIO.Core.Constants.Resources;
 namespace ZALRALIO.Core.Exceptions.User
 {
     /// <summary>
-    /// Derives from the not-found type, so catch blocks for ZalralioNotFoundException also catch it.
+    /// Derives from the bad-request type, so it is reported as a bad request.
     /// </summary>
-    public class PasswordsMustMatchException : ZalralioNotFoundException
+    public class PasswordsMustMatchException : ZalralioBadRequestException
     {
         public PasswordsMustMatchException()
             : base(ExceptionMessages.PasswordsMustMatch)
@@ -25,9 +25,8 @@ namespace ZALRALIO.Core.Exceptions.User
         }
 
         /// <summary>
-        /// This hides the parent Code. 1002 is seen only through this static type; a base reference
-        /// reads 1000.
+        /// This overrides the parent Code, so a base reference also reads 1002.
         /// </summary>
-        public virtual new int Code => 1002;
+        public override int Code => 1002;
     }
 }

@@ -30,8 +30,8 @@ namespace ZALRALIO.Core.Exceptions.User
         }
 
         /// <summary>
-        /// This hides the parent Code, so a base reference reads 1000.
+        /// This overrides the parent Code, so a base reference also reads 3001.
         /// </summary>
-        public virtual new int Code => 3001;
+        public override int Code => 3001;
     }
 }
