@@ -105,6 +105,17 @@ namespace ZALRALIO.Tests
             await AssertOk(mark, OperationTypeEnum.NetworkSettings, "10.213.0.2", "10.213.0.3");
             await AssertCompleted(mark, OperationTypeEnum.NetworkSettings, 2, 0);
             Assert.Equal(new[] { "10.213.0.2", "10.213.0.3" }, new[] { units.Unit(6).Ip, units.Unit(7).Ip });
+
+            // From the network address of a /30 only 10.213.0.2 is free: one lap, then a refusal.
+            var tooFew = await units.Client.PostAsync("api/DeviceAdministration/setNetworkInfoMultiple", JsonContent.Create(new
+            {
+                networkParameters = new[]
+                {
+                    new { deviceName = "UNIT-07", deviceIp = "10.213.0.2", ipAddress = "10.213.0.0", subnetMask = "255.255.255.252", defaultGateway = "10.213.0.1" },
+                    new { deviceName = "UNIT-08", deviceIp = "10.213.0.3", ipAddress = "10.213.0.0", subnetMask = "255.255.255.252", defaultGateway = "10.213.0.1" }
+                }
+            }));
+            Assert.Equal(HttpStatusCode.BadRequest, tooFew.StatusCode);
         }
 
         [Fact]

@@ -29,11 +29,15 @@ namespace ZALRALIO.BusinessLogic.Hangfire
         }
 
         /// <summary>
-        /// Only adds to the pending list; nothing reaches Hangfire until CommitWork is called.
+        /// Only adds to the pending list; nothing reaches Hangfire until CommitWork is called. The
+        /// add takes the commit's lock, so a commit cannot clear an item it has not submitted.
         /// </summary>
         public virtual void EnqueueBackgroundTask(Expression<Action> methodCall)
         {
-            queuedBackgroundItems.Add(methodCall);
+            lock (lockQueuedBackgroundItems)
+            {
+                queuedBackgroundItems.Add(methodCall);
+            }
         }
 
         /// <summary>
@@ -41,7 +45,10 @@ namespace ZALRALIO.BusinessLogic.Hangfire
         /// </summary>
         public virtual void EnqueueRecurringTask(Expression<Action> methodCall)
         {
-            queuedRecurringItems.Add(methodCall);
+            lock (lockQueuedRecurringItems)
+            {
+                queuedRecurringItems.Add(methodCall);
+            }
         }
 
         public void CommitWork(string queueName)

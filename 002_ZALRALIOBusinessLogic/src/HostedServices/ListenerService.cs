@@ -59,7 +59,9 @@ namespace ZALRALIO.BusinessLogic.HostedServices
 
             cancellationTokenSource = new CancellationTokenSource();
 
-            Task.Factory.StartNew(() => ReceiveAsync(cancellationTokenSource.Token), cancellationTokenSource.Token);
+            // The token is read now, so a later stop or start cannot hand this task another one.
+            var cancellationToken = cancellationTokenSource.Token;
+            Task.Factory.StartNew(() => ReceiveAsync(cancellationToken), cancellationToken);
         }
 
         public void StopProcess()
@@ -141,12 +143,10 @@ namespace ZALRALIO.BusinessLogic.HostedServices
                 return;
             }
 
-            // EndReceive sits outside the try, so an error here escapes the callback and receiving
-            // stops for this socket.
-            var data = udpClient.EndReceive(result, ref groupEp);
-
             try
             {
+                // A receive error is caught below like any other, so it cannot escape the callback.
+                var data = udpClient.EndReceive(result, ref groupEp);
                 var recievedMessage = Encoding.ASCII.GetString(data, 0, data.Length);
 
                 if (string.IsNullOrEmpty(recievedMessage))
@@ -349,7 +349,8 @@ namespace ZALRALIO.BusinessLogic.HostedServices
 
             UnitFound?.Invoke(unit);
 
-            foreach (var observer in observers)
+            // A copy is walked, so an observer subscribing meanwhile does not break the loop.
+            foreach (var observer in observers.ToArray())
                 observer.OnNext(unit);
         }
 

@@ -92,11 +92,9 @@ namespace ZALRALIO.BusinessLogic.HostedServices
                 }
                 catch (Exception exc)
                 {
+                    // An error on one adapter is logged, and the request still goes out through the
+                    // remaining adapters and in the next rounds.
                     this.loggerService.LogToFileAsync("SendUdpDiscoveryRequest Exception: " + exc.ToString());
-
-                    // An error on one adapter aborts the remaining adapters and ends the Execute
-                    // loop.
-                    throw new ZalralioException(exc.Message, exc);
                 }
                 finally
                 {

@@ -39,6 +39,12 @@ namespace ZALRALIO.BusinessLogic.Services
 
         private object discoveryProcessLocker = new object();
 
+        /// <summary>
+        /// Guards the request counter and the generation lists, which the listener's thread and the
+        /// discovery loop both use.
+        /// </summary>
+        private readonly object generationsLocker = new object();
+
         public DiscoveryService(
             ISendDiscoveryService sendDiscoveryService,
             IUdpListenerService udpListenerService,
@@ -57,15 +63,18 @@ namespace ZALRALIO.BusinessLogic.Services
 
                 try
                 {
-                    if (isStarted)
+                    lock (generationsLocker)
                     {
-                        ReInitUnitsAvailabilityProcess();
+                        if (isStarted)
+                        {
+                            ReInitUnitsAvailabilityProcess();
+                        }
+
+                        isStarted = true;
+
+                        onlineGenerationsList.Add(sendUdpRequestCounter, new List<string>());
+                        offlineGenerationList.Add(sendUdpRequestCounter, new List<string>());
                     }
-
-                    isStarted = true;
-
-                    onlineGenerationsList.Add(sendUdpRequestCounter, new List<string>());
-                    offlineGenerationList.Add(sendUdpRequestCounter, new List<string>());
 
                     udpListenerService.StartProcess();
                     Subscribe(udpListenerService);
@@ -138,7 +147,10 @@ namespace ZALRALIO.BusinessLogic.Services
             UnitInfo unitInfo = null;
             foundedUnits.TryGetValue(recievedUnit.MACAdress, out unitInfo);
 
-            onlineGenerationsList[sendUdpRequestCounter].Add(recievedUnit.IP);
+            lock (generationsLocker)
+            {
+                onlineGenerationsList[sendUdpRequestCounter].Add(recievedUnit.IP);
+            }
 
             if (unitInfo == null || CheckIfUnitUpdated(unitInfo, recievedUnit))
             {
@@ -191,7 +203,7 @@ namespace ZALRALIO.BusinessLogic.Services
                 var macAddressToRemove = unitToRemove.Key;
                 bool isUnitRemoved = false;
 
-                while (!isUnitRemoved)
+                while (!isUnitRemoved && foundedUnits.ContainsKey(macAddressToRemove))
                 {
                     isUnitRemoved = foundedUnits.Remove(macAddressToRemove, out _);
                 }
@@ -244,38 +256,42 @@ namespace ZALRALIO.BusinessLogic.Services
 
         private void OnSendUdpDiscoveryRequest()
         {
-            var currentGeneration = sendUdpRequestCounter;
+            lock (generationsLocker)
+            {
+                var currentGeneration = sendUdpRequestCounter;
             
-            sendUdpRequestCounter = sendUdpRequestCounter + 1;
+                sendUdpRequestCounter = sendUdpRequestCounter + 1;
 
-            onlineGenerationsList.Add(sendUdpRequestCounter, new List<string>());
-            offlineGenerationList.Add(sendUdpRequestCounter, new List<string>());
+                onlineGenerationsList.Add(sendUdpRequestCounter, new List<string>());
+                offlineGenerationList.Add(sendUdpRequestCounter, new List<string>());
 
-            var list = onlineGenerationsList[currentGeneration];
+                var list = onlineGenerationsList[currentGeneration];
 
-            foreach (var foundedUnit in foundedUnits)
-            {
-                var unitInfo = foundedUnit.Value;
-
-                var unit = list.FirstOrDefault(p => p == unitInfo.IP);
-
-                if (unit == null)
+                foreach (var foundedUnit in foundedUnits)
                 {
-                    offlineGenerationList[currentGeneration].Add(unitInfo.IP);
+                    var unitInfo = foundedUnit.Value;
+
+                    var unit = list.FirstOrDefault(p => p == unitInfo.IP);
+
+                    if (unit == null)
+                    {
+                        offlineGenerationList[currentGeneration].Add(unitInfo.IP);
+                    }
+                    else if ((currentGeneration % 2 == 0) && currentGeneration != 0)
+                    {
+                            hubService.SendMessageToAll(SignalRMessages.UnitAvailableByUdp, unit);
+                    }
                 }
-                else if ((currentGeneration % 2 == 0) && currentGeneration != 0)
-                {
-                        hubService.SendMessageToAll(SignalRMessages.UnitAvailableByUdp, unit);
-                }
-            }
 
-            if ((currentGeneration % 3 == 0) && currentGeneration != 0)
-            {
-                var unavailableUnitsIps = offlineGenerationList[currentGeneration];
-
-                foreach (var unitUnvailableIp in unavailableUnitsIps)
+                if ((currentGeneration % 3 == 0) && currentGeneration != 0)
                 {
-                    hubService.SendMessageToAll(SignalRMessages.UnitUnavailableByUdp, unitUnvailableIp);
+                    var unavailableUnitsIps = offlineGenerationList[currentGeneration];
+
+                    foreach (var unitUnvailableIp in unavailableUnitsIps)
+                    {
+                        hubService.SendMessageToAll(SignalRMessages.UnitUnavailableByUdp, unitUnvailableIp);
+                    }
+
                 }
 
             }
@@ -283,10 +299,13 @@ namespace ZALRALIO.BusinessLogic.Services
 
         private void ReInitUnitsAvailabilityProcess()
         {
-            sendDiscoveryService.UdpDiscoveryRequestSended -= OnSendUdpDiscoveryRequest;
-            sendUdpRequestCounter = 0;
-            onlineGenerationsList.Clear();
-            offlineGenerationList.Clear();
+            lock (generationsLocker)
+            {
+                sendDiscoveryService.UdpDiscoveryRequestSended -= OnSendUdpDiscoveryRequest;
+                sendUdpRequestCounter = 0;
+                onlineGenerationsList.Clear();
+                offlineGenerationList.Clear();
+            }
         }
     }
 }

@@ -85,7 +85,9 @@ namespace ZALRALIO.BusinessLogic.Services
         /// <summary>
         /// Starts at the first entry's address and walks upward inside its subnet, wrapping from
         /// broadcast back to network address, until it has as many free addresses as there are
-        /// entries. Only entry 0's address and mask are read. An empty list fails on index 0.
+        /// entries. Only entry 0's address and mask are read. An empty list fails on index 0. The
+        /// lap ends at the address before the start, which for a start at the network address is
+        /// the one before the broadcast.
         /// </summary>
         private void SetListOfAvailableIpAdresses(List<UnitNetworkSettings> unitsNetworkSettings)
         {
@@ -93,7 +95,7 @@ namespace ZALRALIO.BusinessLogic.Services
 
             uint ipAddr = ParseIP(unitsNetworkSettings[0].IpAddress);
             uint subnetMask = ParseIP(unitsNetworkSettings[0].SubnetMask);
-            uint tempVal  = ipAddr - 1;
+            uint tempVal  = IsNetworkAddress(ipAddr, subnetMask) ? GetBroadcast(ipAddr, subnetMask) - 1 : ipAddr - 1;
 
             while (availableIpList.Count != unitsNetworkSettings.Count)
             {
