@@ -150,7 +150,7 @@ namespace ZALRALIO
 
         private static int GetPIDUsedPort(string pathToNetStatExeFile, int port)
         {
-            Process netstatProc = new Process();
+            using Process netstatProc = new Process();
             ProcessStartInfo startInfo = new ProcessStartInfo(pathToNetStatExeFile);
             startInfo.UseShellExecute = false;
             startInfo.CreateNoWindow = true;
@@ -173,7 +173,8 @@ namespace ZALRALIO
                     // Rows start with whitespace, so splitting leaves an empty first token; that
                     // is why the local address sits at index 2 rather than 1.
                     string[] tokens = System.Text.RegularExpressions.Regex.Split(row, "\\s+");
-                    if (tokens.Length > 5 && tokens[2].Contains($"127.0.0.1:{port}"))
+                    // The whole local address must match, so 127.0.0.1:50001 is not port 5000.
+                    if (tokens.Length > 5 && tokens[2] == $"127.0.0.1:{port}")
                     {
                         int processId = int.Parse(tokens[5]);
                         // A port held by some other program is ignored; only a process named

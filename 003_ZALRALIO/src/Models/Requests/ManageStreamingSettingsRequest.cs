@@ -31,7 +31,7 @@ namespace ZALRALIO.Models.Requests
         /// Required only for SRT, yet the conversion below never copies it.
         /// </summary>
         [RequiredIfPropertyEqualTo(nameof(StreamingMode), StreamingMode.Srt)]
-        public bool? TrafficСontrol { get; set; }
+        public bool? TrafficControl { get; set; }
         [RequiredIfPropertyEqualTo(nameof(StreamingMode), StreamingMode.RtpMpegTs)]
         public int VideoPort { get; set; }
         [RequiredIfPropertyEqualTo(nameof(StreamingMode), StreamingMode.RtpMpegTs)]
