@@ -105,7 +105,7 @@ namespace UnitsApi.Domain
         {
             bool isRespondedToPing = true;
 
-            Ping pinger = new Ping();
+            using Ping pinger = new Ping();
 
             // Ping.Send takes the timeout in milliseconds; the setting is in seconds, as the TCP
             // checks read it.

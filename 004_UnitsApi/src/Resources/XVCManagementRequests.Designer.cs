@@ -77,7 +77,7 @@ namespace UnitsApi.Resources {
         /// <summary>
         ///   Поиск локализованной строки, похожей на /api/encoder/settings .
         /// </summary>
-        public static string SaveDecoderSettings {
+        public static string SaveEncoderSettings {
             get {
                 return ResourceManager.GetString("SaveDecoderSettings", resourceCulture);
             }
@@ -86,7 +86,7 @@ namespace UnitsApi.Resources {
         /// <summary>
         ///   Поиск локализованной строки, похожей на /api/decoder/save_decoder_settings .
         /// </summary>
-        public static string SaveEncoderSettings {
+        public static string SaveDecoderSettings {
             get {
                 return ResourceManager.GetString("SaveEncoderSettings", resourceCulture);
             }

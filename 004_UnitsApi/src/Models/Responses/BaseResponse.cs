@@ -1,4 +1,5 @@
 using System;
+using System.Text.RegularExpressions;
 
 namespace UnitsApi.Models.Responses
 {
@@ -11,11 +12,11 @@ namespace UnitsApi.Models.Responses
 
         protected string GetParameterValue(string[] parametersArray, string parameterName)
         {
-            var parameterRow = Array.Find(parametersArray, p => p.IndexOf(parameterName, StringComparison.CurrentCultureIgnoreCase) > -1);
+            var parameterRow = Array.Find(parametersArray, p => IndexOfParameterName(p, parameterName) > -1);
 
             if (parameterRow != null)
             {
-                var index = parameterRow.IndexOf(parameterName, StringComparison.CurrentCultureIgnoreCase);
+                var index = IndexOfParameterName(parameterRow, parameterName);
                 return parameterRow.Substring(index + parameterName.Length + 1).Trim();
             }
 
@@ -29,12 +30,12 @@ namespace UnitsApi.Models.Responses
         {
             var value = -1;
 
-            var parameterRow = Array.Find(parametersArray, p => p.IndexOf(parameterName, StringComparison.CurrentCultureIgnoreCase) > -1);
+            var parameterRow = Array.Find(parametersArray, p => IndexOfParameterName(p, parameterName) > -1);
 
 
             if (parameterRow != null)
             {
-                var index = parameterRow.IndexOf(parameterName, StringComparison.CurrentCultureIgnoreCase);
+                var index = IndexOfParameterName(parameterRow, parameterName);
 
                 int.TryParse(parameterRow.Substring(index + parameterName.Length + 1).Trim(), out value);
 
@@ -50,11 +51,11 @@ namespace UnitsApi.Models.Responses
         {
             var value = false;
 
-            var parameterRow = Array.Find(parametersArray, p => p.IndexOf(parameterName, StringComparison.CurrentCultureIgnoreCase) > -1);
+            var parameterRow = Array.Find(parametersArray, p => IndexOfParameterName(p, parameterName) > -1);
 
             if (parameterRow != null)
             {
-                var index = parameterRow.IndexOf(parameterName, StringComparison.CurrentCultureIgnoreCase);
+                var index = IndexOfParameterName(parameterRow, parameterName);
 
                 bool.TryParse(parameterRow.Substring(index + parameterName.Length + 1).Trim(), out value);
 
@@ -62,6 +63,17 @@ namespace UnitsApi.Models.Responses
             }
 
             return value;
+        }
+
+        /// <summary>
+        /// Where the whole name stands in the row, or -1: a name inside a longer one, such as
+        /// Bitrate in Audio_BitRate or DstPort in DstPort_A, does not count.
+        /// </summary>
+        private static int IndexOfParameterName(string parameterRow, string parameterName)
+        {
+            var match = Regex.Match(parameterRow, $@"(?<!\w){Regex.Escape(parameterName)}(?!\w)", RegexOptions.IgnoreCase);
+
+            return match.Success ? match.Index : -1;
         }
     }
 }

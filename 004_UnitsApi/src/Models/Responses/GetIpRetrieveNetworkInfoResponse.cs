@@ -26,8 +26,7 @@ namespace UnitsApi.Models.Responses
                 return;
             }
 
-            // Lookups are substring matches, so "ip" can match the "ipmethod" row if it comes
-            // first.
+            // Lookups match whole names, so "ip" does not match the "ipmethod" row.
             Ip = GetParameterValue(parameters, "ip");
             Netmask = GetParameterValue(parameters, "netmask");
             Gateway = GetParameterValue(parameters, "gateway");

@@ -91,15 +91,15 @@ namespace UnitsApi.Models.Responses
             Bitrate = GetIntParameterValue(parameters, "Bitrate");
             FrameRate = GetIntParameterValue(parameters, "FrameRate");
             // A missing RC row gives -1, an invalid RC value gives 0, and either is cast straight
-            // to the enum.
+            // to the enum. Names are matched whole, so audio rows do not answer for video ones.
             RateControl = (RateControl)GetIntParameterValue(parameters, "RC");
             IntraInterval = GetIntParameterValue(parameters, "Iperiod");
             Resolution = GetParameterValue(parameters, "Res");
-            // Res must hold width and height separated by a space; a missing row throws on null
-            // and one part throws on index.
-            var resolutionParts = Resolution.Split(' ');
-            Width = resolutionParts[0];
-            Height = resolutionParts[1];
+            // Res holds width and height separated by a space; without the row both stay null,
+            // and without the space the height does.
+            var resolutionParts = Resolution?.Split(' ');
+            Width = resolutionParts?[0];
+            Height = resolutionParts?.Length > 1 ? resolutionParts[1] : null;
             IsEnabled = GetBoolParameterValue(parameters, "Enable");
             EncPipe = GetParameterValue(parameters, "Enc_Pipe");
             AudioBitrate = GetIntParameterValue(parameters, "Audio_BitRate");
@@ -109,7 +109,7 @@ namespace UnitsApi.Models.Responses
             RtspPort = GetParameterValue(parameters, "RtspPort");
             RtspStreamName = GetParameterValue(parameters, "rtsp_strm_name");
             ScalingMode = GetParameterValue(parameters, "scaling_mode");
-            // "DstPort" also occurs inside "DstPort_A", so row order decides which port is found.
+            // "DstPort" also occurs inside "DstPort_A", but only a whole name is matched.
             VideoRtpDestinationPort = GetParameterValue(parameters, "DstPort");
             RtpAudiodestinationPort = GetParameterValue(parameters, "DstPort_A");
             VideoRtpDestinationIp = GetParameterValue(parameters, "Dst_Ip");

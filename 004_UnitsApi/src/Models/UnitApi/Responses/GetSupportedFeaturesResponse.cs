@@ -26,8 +26,7 @@ namespace UnitsApi.Models.UnitApi.Responses
                 return;
             }
 
-            // The name is matched as a substring, so "rtp" also matches a "rtmp" row if that row
-            // comes first.
+            // The name is matched whole, so one name inside a longer one does not count.
             RegionOfInterestAndPrivacyMask = GetParameterValue(parameters, "roi") == ENABLED_STR;
             NoiseFilter = GetParameterValue(parameters, "nf") == ENABLED_STR;
             RtpRtsp = GetParameterValue(parameters, "rtp") == ENABLED_STR;
