@@ -92,7 +92,7 @@ namespace ZALRALIO.Core.Models.Unit
 
         public string StreamName { get; set; }
 
-        public bool? TrafficСontrol { get; set; }
+        public bool? TrafficControl { get; set; }
 
         public int VideoPort { get; set; }
 
