@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.Serialization;
+using ZALRALIO.Core.Constants.Enums;
 using ZALRALIO.Core.Constants.Resources;
 
 namespace ZALRALIO.Core.Exceptions
@@ -29,6 +30,6 @@ namespace ZALRALIO.Core.Exceptions
         /// <summary>
         /// This overrides the base Code, so 4000 is seen through any reference type.
         /// </summary>
-        public override int Code => 4000;
+        public override int Code => (int)ExceptionEnums.Global.BadRequest;
     }
 }

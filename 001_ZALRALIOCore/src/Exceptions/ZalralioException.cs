@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.Serialization;
+using ZALRALIO.Core.Constants.Enums;
 using ZALRALIO.Core.Constants.Resources;
 
 namespace ZALRALIO.Core.Exceptions
@@ -33,6 +34,6 @@ namespace ZALRALIO.Core.Exceptions
         /// <summary>
         /// Generic error code.
         /// </summary>
-        public virtual int Code => 1000;
+        public virtual int Code => (int)ExceptionEnums.Global.Base;
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Net.Sockets;
 using System.Runtime.Serialization;
+using ZALRALIO.Core.Constants.Enums;
 using ZALRALIO.Core.Constants.Resources;
 
 namespace ZALRALIO.Core.Exceptions.DataBaseException
@@ -26,6 +27,6 @@ namespace ZALRALIO.Core.Exceptions.DataBaseException
         /// <summary>
         /// This overrides the base Code, so 10061 is seen through any reference type.
         /// </summary>
-        public override int Code => 10061;
+        public override int Code => (int)ExceptionEnums.Base.DataBaseConnectionRefused;
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.Serialization;
+using ZALRALIO.Core.Constants.Enums;
 using ZALRALIO.Core.Constants.Resources;
 
 namespace ZALRALIO.Core.Exceptions.DataBaseException
@@ -25,6 +26,6 @@ namespace ZALRALIO.Core.Exceptions.DataBaseException
         /// <summary>
         /// This overrides the base Code, so 1003 is seen through any reference type.
         /// </summary>
-        public override int Code => 1003;
+        public override int Code => (int)ExceptionEnums.Base.DataBaseServerShutDown;
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.Serialization;
+using ZALRALIO.Core.Constants.Enums;
 using ZALRALIO.Core.Constants.Resources;
 
 namespace ZALRALIO.Core.Exceptions.Group
@@ -33,6 +34,6 @@ namespace ZALRALIO.Core.Exceptions.Group
         /// <summary>
         /// This overrides the chain's Code, so 5004 is seen through any reference type.
         /// </summary>
-        public override int Code => 5004;
+        public override int Code => (int)ExceptionEnums.AlredyExist.Group;
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.Serialization;
+using ZALRALIO.Core.Constants.Enums;
 using ZALRALIO.Core.Constants.Resources;
 
 namespace ZALRALIO.Core.Exceptions.Unit
@@ -30,6 +31,6 @@ namespace ZALRALIO.Core.Exceptions.Unit
         /// This overrides the base Code, so 6003 is reported even through an ZalralioException
         /// reference.
         /// </summary>
-        public override int Code => 6003;
+        public override int Code => (int)ExceptionEnums.OneOfAlreadyExist.Profile;
     }
 }

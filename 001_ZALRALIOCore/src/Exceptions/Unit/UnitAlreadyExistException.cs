@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.Serialization;
+using ZALRALIO.Core.Constants.Enums;
 using ZALRALIO.Core.Constants.Resources;
 
 namespace ZALRALIO.Core.Exceptions.Unit
@@ -33,6 +34,6 @@ namespace ZALRALIO.Core.Exceptions.Unit
         /// <summary>
         /// This overrides the base Code, so a base reference also reads 5002.
         /// </summary>
-        public override int Code => 5002;
+        public override int Code => (int)ExceptionEnums.AlredyExist.Unit;
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.Serialization;
+using ZALRALIO.Core.Constants.Enums;
 using ZALRALIO.Core.Constants.Resources;
 
 namespace ZALRALIO.Core.Exceptions.Unit
@@ -29,6 +30,6 @@ namespace ZALRALIO.Core.Exceptions.Unit
         /// <summary>
         /// This overrides the base Code, so 8001 is seen through any reference type.
         /// </summary>
-        public override int Code => 8001;
+        public override int Code => (int)ExceptionEnums.IpAlreadyInUse.Unit;
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.Serialization;
+using ZALRALIO.Core.Constants.Enums;
 using ZALRALIO.Core.Constants.Resources;
 
 namespace ZALRALIO.Core.Exceptions.Unit
@@ -33,6 +34,6 @@ namespace ZALRALIO.Core.Exceptions.Unit
         /// <summary>
         /// This overrides the parent Code. The value 3002 is shared with GroupNotFoundException.
         /// </summary>
-        public override int Code => 3002;
+        public override int Code => (int)ExceptionEnums.NotFound.Unit;
     }
 }

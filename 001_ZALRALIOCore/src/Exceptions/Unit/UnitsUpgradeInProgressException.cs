@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.Serialization;
+using ZALRALIO.Core.Constants.Enums;
 using ZALRALIO.Core.Constants.Resources;
 
 namespace ZALRALIO.Core.Exceptions.Unit
@@ -30,6 +31,6 @@ namespace ZALRALIO.Core.Exceptions.Unit
         /// This overrides the base Code. The value 7001 is shared with UnitsUpgradeLimitException, so
         /// the code alone cannot tell the two apart.
         /// </summary>
-        public override int Code => 7001;
+        public override int Code => (int)ExceptionEnums.InProgress.Unit;
     }
 }

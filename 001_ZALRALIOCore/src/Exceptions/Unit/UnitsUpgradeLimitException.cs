@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.Serialization;
+using ZALRALIO.Core.Constants.Enums;
 using ZALRALIO.Core.Constants.Resources;
 
 namespace ZALRALIO.Core.Exceptions.Unit
@@ -29,6 +30,6 @@ namespace ZALRALIO.Core.Exceptions.Unit
         /// <summary>
         /// This overrides the base Code. It shares 7001 with UnitsUpgradeInProgressException.
         /// </summary>
-        public override int Code => 7001;
+        public override int Code => (int)ExceptionEnums.InProgress.Unit;
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.Serialization;
+using ZALRALIO.Core.Constants.Enums;
 using ZALRALIO.Core.Constants.Resources;
 
 namespace ZALRALIO.Core.Exceptions.User
@@ -27,6 +28,6 @@ namespace ZALRALIO.Core.Exceptions.User
         /// <summary>
         /// This overrides the parent Code, so a base reference also reads 1002.
         /// </summary>
-        public override int Code => 1002;
+        public override int Code => (int)ExceptionEnums.Base.PasswordsMustMatch;
     }
 }

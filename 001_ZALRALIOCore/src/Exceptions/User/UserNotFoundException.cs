@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.Serialization;
+using ZALRALIO.Core.Constants.Enums;
 using ZALRALIO.Core.Constants.Resources;
 
 namespace ZALRALIO.Core.Exceptions.User
@@ -32,6 +33,6 @@ namespace ZALRALIO.Core.Exceptions.User
         /// <summary>
         /// This overrides the parent Code, so a base reference also reads 3001.
         /// </summary>
-        public override int Code => 3001;
+        public override int Code => (int)ExceptionEnums.NotFound.User;
     }
 }
