@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
+using ZALRALIO.Core.Constants;
 
 namespace ZALRALIO.Core.Models.Entities
 {
@@ -36,7 +37,7 @@ namespace ZALRALIO.Core.Models.Entities
                 Id = group.Id,
                 Name = group.Name,
                 ParentId = group.ParentId,
-                IsPredefined = group.Name == "Ungrouped",
+                IsPredefined = group.Name == Common.PREDEFINED_GROUP_NAME,
                 Units = group.Units?.Select(u => (Models.Unit.UnitGrouped)u).ToList()
             };
         }

@@ -1,3 +1,4 @@
+using ZALRALIO.Core.Constants;
 using ZALRALIO.Core.Constants.Enums;
 
 namespace ZALRALIO.Core.Models.Unit
@@ -26,7 +27,7 @@ namespace ZALRALIO.Core.Models.Unit
                 IPMethod = datagramInfoParts[5];
                 Name = datagramInfoParts[9];
                 FWVersion = datagramInfoParts[11];
-                ModelName = "XVCHD";
+                ModelName = UnitsModels.XVC_HD_DEVICE_MODEL;
                 Model = DeviceModel.XVCHD;
             }
             else if (datagramInfoParts.Length == 21)
@@ -41,11 +42,11 @@ namespace ZALRALIO.Core.Models.Unit
                 ModelName = datagramInfoParts[18];
                 // Comparison is ordinal and case-sensitive. Any name other than these two exact
                 // strings maps to OTHER.
-                if (string.Equals(datagramInfoParts[18], "XVC-HEVC"))
+                if (string.Equals(datagramInfoParts[18], UnitsModels.XVC_HEVC_DEVICE_MODEL))
                 {
                     Model = DeviceModel.XVCHEVC;
                 }
-                else if (string.Equals(datagramInfoParts[18], "X500E"))
+                else if (string.Equals(datagramInfoParts[18], UnitsModels.XVC_X500E_DEVICE_MODEL))
                 {
                     Model = DeviceModel.X500E;
                 }
