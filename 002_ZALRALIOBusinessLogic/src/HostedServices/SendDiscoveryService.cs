@@ -22,7 +22,7 @@ namespace ZALRALIO.BusinessLogic.HostedServices
         private readonly ISettingProviderService settingProviderService;
         private readonly ILoggerService loggerService;
 
-        private CancellationTokenSource cancellationToken;
+        private CancellationTokenSource cancellationTokenSource;
 
         public event Action UdpDiscoveryRequestSended;
 
@@ -50,25 +50,25 @@ namespace ZALRALIO.BusinessLogic.HostedServices
         {
             this.loggerService.LogToFileAsync("SendDiscoveryService StartProcess");
 
-            if (cancellationToken != null)
+            if (cancellationTokenSource != null)
             {
-                cancellationToken.Cancel();
+                cancellationTokenSource.Cancel();
             }
 
-            cancellationToken = new CancellationTokenSource();
+            cancellationTokenSource = new CancellationTokenSource();
 
             // This blocks the caller for one full interval before the first request is sent.
             Thread.Sleep(TimeSpan.FromSeconds(settingProviderService.MulticastDatagramSendongIntervalInSeconds));
-            Task.Factory.StartNew(() => Execute(cancellationToken.Token), cancellationToken.Token);
+            Task.Factory.StartNew(() => Execute(cancellationTokenSource.Token), cancellationTokenSource.Token);
         }
 
         public void StopProcess()
         {
             this.loggerService.LogToFileAsync("SendDiscoveryService StopProcess");
 
-            if (cancellationToken != null)
+            if (cancellationTokenSource != null)
             {
-                cancellationToken.Cancel();
+                cancellationTokenSource.Cancel();
             }
         }
 
@@ -105,9 +105,9 @@ namespace ZALRALIO.BusinessLogic.HostedServices
 
         ~SendDiscoveryService()
         {
-            if (cancellationToken != null)
+            if (cancellationTokenSource != null)
             {
-                cancellationToken.Dispose();
+                cancellationTokenSource.Dispose();
             }
         }
     }

@@ -4,14 +4,14 @@ using System.Collections.Generic;
 namespace ZALRALIO.BusinessLogic.HostedServices
 {
     /// <summary>
-    /// The type parameter shares the name UnitInfo but is generic here and stands for any type.
+    /// Handed to a subscriber so that disposing it takes its observer off the list again.
     /// </summary>
-    internal class Unsubscriber<UnitInfo> : IDisposable
+    internal class Unsubscriber<T> : IDisposable
     {
-        private readonly List<IObserver<UnitInfo>> observers;
-        private readonly IObserver<UnitInfo> observer;
+        private readonly List<IObserver<T>> observers;
+        private readonly IObserver<T> observer;
 
-        internal Unsubscriber(List<IObserver<UnitInfo>> observers, IObserver<UnitInfo> observer)
+        internal Unsubscriber(List<IObserver<T>> observers, IObserver<T> observer)
         {
             this.observers = observers;
             this.observer = observer;
