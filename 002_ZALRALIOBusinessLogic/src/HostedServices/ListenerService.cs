@@ -87,7 +87,7 @@ namespace ZALRALIO.BusinessLogic.HostedServices
         /// This makes one socket per local address. If any bind or join fails, the method throws
         /// after the earlier sockets are already receiving.
         /// </summary>
-        private void ReceiveAsync(CancellationToken сancellationToken)
+        private void ReceiveAsync(CancellationToken cancellationToken)
         {
             this.loggerService.LogToFileAsync("ListenerService ReceiveAsync");
 
@@ -96,7 +96,7 @@ namespace ZALRALIO.BusinessLogic.HostedServices
             IPAddress multicastAddress = IPAddress.Parse(settingProviderService.MulticastDiscoveryIp);
             foreach (IPAddress localIP in localIPs)
             {
-                сancellationToken.ThrowIfCancellationRequested();
+                cancellationToken.ThrowIfCancellationRequested();
 
                 UdpClient udpClient = new UdpClient(AddressFamily.InterNetwork);
 
@@ -112,7 +112,7 @@ namespace ZALRALIO.BusinessLogic.HostedServices
                     // Joining on the given local interface makes each socket receive the group
                     // traffic of its own adapter.
                     udpClient.JoinMulticastGroup(multicastAddress, localIP);
-                    udpClient.BeginReceive(OnReceiveSink, new object[] { udpClient, сancellationToken });
+                    udpClient.BeginReceive(OnReceiveSink, new object[] { udpClient, cancellationToken });
                 }
                 catch (Exception exc)
                 {
@@ -124,7 +124,7 @@ namespace ZALRALIO.BusinessLogic.HostedServices
 
                 // Cancelling closes the socket, which completes any pending BeginReceive so the
                 // callback can see the cancellation.
-                сancellationToken.Register(() => udpClient.Close());
+                cancellationToken.Register(() => udpClient.Close());
             }
         }
 
@@ -250,12 +250,10 @@ namespace ZALRALIO.BusinessLogic.HostedServices
 
             Action<UnitInfo> listner = (UnitInfo evMessage) =>
             {
-                // The cast assumes every UnitFound payload is a UnitDiscovered. Any other UnitInfo
-                // subtype becomes null here and never matches.
-                if (unitFound == null && ((UnitDiscovered)evMessage)?.MACAdress == macAddress)
+                if (unitFound == null && evMessage?.MACAdress == macAddress)
                 {
                     unitFound = evMessage;
-                    this.hubService.SendMessageToAll(MessageType.Ok.ToString(), ((UnitDiscovered)evMessage).IP, OperationTypeEnum.NetworkSettings);
+                    this.hubService.SendMessageToAll(MessageType.Ok.ToString(), evMessage.IP, OperationTypeEnum.NetworkSettings);
                     this.loggerService.LogPassOperation(logMessage);
                     this.notificationService.PushUnitSuccess(operationGuid);
                 }
