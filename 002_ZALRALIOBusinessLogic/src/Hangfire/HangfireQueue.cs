@@ -96,7 +96,7 @@ namespace ZALRALIO.BusinessLogic.Hangfire
             IMonitoringApi monitor = JobStorage.Current.GetMonitoringApi();
 
             // Passing int.MaxValue as the count fetches all processing jobs in one call.
-            List<KeyValuePair<string, ProcessingJobDto>> processingJobs = (List<KeyValuePair<string, ProcessingJobDto>>)monitor.ProcessingJobs(0, int.MaxValue);
+            List<KeyValuePair<string, ProcessingJobDto>> processingJobs = monitor.ProcessingJobs(0, int.MaxValue);
             foreach (KeyValuePair<string, ProcessingJobDto> job in processingJobs)
             {
                 jobClient.Delete(job.Key);

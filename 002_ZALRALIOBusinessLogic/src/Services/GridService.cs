@@ -77,9 +77,7 @@ namespace ZALRALIO.BusinessLogic.Services
 
         private GridColumnSetting[] ReadGridsSettings()
         {
-            var gridsSettings = JsonConvert.DeserializeObject<GridColumnSetting[]>(File.ReadAllText(physicalPathToFile)) ?? new GridColumnSetting[0];
-
-            return gridsSettings;
+            return JsonConvert.DeserializeObject<GridColumnSetting[]>(File.ReadAllText(physicalPathToFile)) ?? new GridColumnSetting[0];
         }
 
         private void ReWriteGridsSettings(GridColumnSetting[] gridsSettings)

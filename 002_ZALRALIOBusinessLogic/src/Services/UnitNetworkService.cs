@@ -4,6 +4,7 @@ using System.Linq;
 using UnitsApi.Domain.Interfaces;
 using ZALRALIO.BusinessLogic.Hangfire.Interfaces;
 using ZALRALIO.BusinessLogic.Services.Interfaces;
+using ZALRALIO.Core.Constants;
 using ZALRALIO.Core.Constants.Enums;
 using ZALRALIO.Core.Exceptions;
 using ZALRALIO.Core.Exceptions.Unit;
@@ -56,7 +57,7 @@ namespace ZALRALIO.BusinessLogic.Services
             // announcement from its new address is seen as a new discovery.
             this.discoveryService.RemoveUnitFromFoundedUnitsList(unitNetworkSettings.IpAddressOld);
             // The job enqueued above is handed to the named queue only at this call.
-            this.hangfireQueue.CommitWork("device_administration_queue");
+            this.hangfireQueue.CommitWork(QueueType.DEVICE_ADMINISTRATION);
         }
 
         public List<string> SetNetworkParametersToMultipleUnits(List<UnitNetworkSettings> unitsNetworkSettings)
@@ -75,7 +76,7 @@ namespace ZALRALIO.BusinessLogic.Services
                 discoveryService.RemoveUnitFromFoundedUnitsList(unitsNetworkSetting.IpAddressOld);
             }
 
-            hangfireQueue.CommitWork("device_administration_queue");
+            hangfireQueue.CommitWork(QueueType.DEVICE_ADMINISTRATION);
 
             // The returned addresses are the generated ones, in input order, not the ones the
             // caller sent.
@@ -95,7 +96,7 @@ namespace ZALRALIO.BusinessLogic.Services
 
             uint ipAddr = ParseIP(unitsNetworkSettings[0].IpAddress);
             uint subnetMask = ParseIP(unitsNetworkSettings[0].SubnetMask);
-            uint tempVal  = IsNetworkAddress(ipAddr, subnetMask) ? GetBroadcast(ipAddr, subnetMask) - 1 : ipAddr - 1;
+            uint lastIpAddressOfLap = IsNetworkAddress(ipAddr, subnetMask) ? GetBroadcast(ipAddr, subnetMask) - 1 : ipAddr - 1;
 
             while (availableIpList.Count != unitsNetworkSettings.Count)
             {
@@ -120,7 +121,7 @@ namespace ZALRALIO.BusinessLogic.Services
 
                 // After a full lap without enough free addresses, this throws instead of looping
                 // forever.
-                if (ipAddr == tempVal)
+                if (ipAddr == lastIpAddressOfLap)
                 {
                     throw new ZalralioException(CANNOT_GENERATE_REQUESTED_IPS_ERROR_MESSAGE);
                 }
