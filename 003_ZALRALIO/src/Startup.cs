@@ -84,7 +84,7 @@ namespace ZALRALIO
 
                 if (!fi.Exists)
                 {
-                    System.IO.File.Create(hostingEnvironment.ContentRootPath + "/gridsSettings.json").Close();
+                    System.IO.File.Create(hostingEnvironment.ContentRootPath + "/" + GRIDS_SETTINGS_FILE).Close();
 
                 }
                 return (IGridService)new GridService(hostingEnvironment, GRIDS_SETTINGS_FILE);
@@ -112,7 +112,7 @@ namespace ZALRALIO
             // file that CopySettings placed.
             services.ConfigureWritable<AppSettings>(Configuration.GetSection("AppSettings"), "appsettings.json");
 
-            ConfigureSeriolg(services);
+            ConfigureSerilog(services);
            
             services.AddCors(options =>
             {
@@ -227,7 +227,7 @@ namespace ZALRALIO
                 loggerService.LogToFile(String.Format(RUN_CONFIGURE, "UseHangfireServer"));
                 // One worker on a single named queue makes device administration jobs run one at a
                 // time, in queue order.
-                app.UseHangfireServer(new BackgroundJobServerOptions { Queues = new[] { "device_administration_queue" }, WorkerCount =  1 });
+                app.UseHangfireServer(new BackgroundJobServerOptions { Queues = new[] { QueueType.DEVICE_ADMINISTRATION }, WorkerCount =  1 });
 
                 loggerService.LogToFile(String.Format(RUN_CONFIGURE, "ConfigureProcessExitCommand"));
                 ConfigureProcessExitCommand();
@@ -256,7 +256,7 @@ namespace ZALRALIO
         /// Log.Logger is replaced before Configure logs anything, so Serilog uses the levels and
         /// sinks read from configuration.
         /// </summary>
-        private void ConfigureSeriolg(IServiceCollection services)
+        private void ConfigureSerilog(IServiceCollection services)
         {
             Log.Logger = new LoggerConfiguration()
            .ReadFrom.Configuration(Configuration)

@@ -6,6 +6,7 @@ using Microsoft.AspNetCore.Mvc;
 using Microsoft.AspNetCore.Mvc.Filters;
 using Microsoft.AspNetCore.Mvc.ModelBinding;
 using Microsoft.Extensions.Logging;
+using ZALRALIO.Core.Constants.Enums;
 using ZALRALIO.Core.Exceptions;
 using ZALRALIO.Core.HostedServices.Interfaces;
 using ZALRALIO.Models.Error;
@@ -49,7 +50,7 @@ namespace ZALRALIO.Filters
             var code = GetExceptionCode(ex);
             // Codes 1003 and 10061 count as database connection failures; any other code,
             // including the -1 for non-Zalralio exceptions, does not.
-            if (code == 1003 || code == 10061)
+            if (code == (int)ExceptionEnums.Base.DataBaseServerShutDown || code == (int)ExceptionEnums.Base.DataBaseConnectionRefused)
             {
               return true;
              }
@@ -60,7 +61,7 @@ namespace ZALRALIO.Filters
                 if (ex.InnerException != null)
                 {            
                     code = GetExceptionCode(ex.InnerException);
-                    if (code == 1003 || code == 10061)
+                    if (code == (int)ExceptionEnums.Base.DataBaseServerShutDown || code == (int)ExceptionEnums.Base.DataBaseConnectionRefused)
                         return true;
                 }
 
@@ -97,15 +98,13 @@ namespace ZALRALIO.Filters
                 }
             }
 
-            var errorResponse = new ZalralioErrorResponse(exceptionCode, message, errors);
-            return errorResponse;
+            return new ZalralioErrorResponse(exceptionCode, message, errors);
         }
 
         private int GetExceptionCode(Exception exception)
         {
             // Non-Zalralio exceptions have no code of their own and are reported as -1.
-            var code = exception is ZalralioException ? ((ZalralioException) exception).Code : -1;
-            return code;
+            return exception is ZalralioException ? ((ZalralioException) exception).Code : -1;
         }
 
         private IActionResult CreateResponseFromException(Exception exception)
