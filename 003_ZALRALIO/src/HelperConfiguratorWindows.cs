@@ -57,7 +57,7 @@ namespace ZALRALIO
             // dialog is shown before the runtime tears the process down.
             AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(
                  async (s, e) => {
-                     ZalralioUnhadlerExceptionHandlerAsync().Wait();
+                     ZalralioUnhandledExceptionHandlerAsync().Wait();
                  });
         }
         public static async Task PrepareApplicationClosing()
@@ -85,9 +85,7 @@ namespace ZALRALIO
                 return;
             }
             var defaultApplicationPort = Startup.Configuration.GetValue<int>(DEFAULT_APPLICATION_PORT);
-            var PID = 0;
-
-            PID = GetPIDUsedPort(netStatPath, defaultApplicationPort);
+            var PID = GetPIDUsedPort(netStatPath, defaultApplicationPort);
             if (PID > 0)
             {
                 var process = Process.GetProcessById(PID);
@@ -190,7 +188,7 @@ namespace ZALRALIO
             return 0;
         }
 
-        private static async Task ZalralioUnhadlerExceptionHandlerAsync()
+        private static async Task ZalralioUnhandledExceptionHandlerAsync()
         {
             // Logs are flushed first, because the process may end while the dialog is still open.
             Serilog.Log.CloseAndFlush();

@@ -74,16 +74,13 @@ namespace ZALRALIO
 
             if (!File.Exists(settingsFile))
             {
-                if (!File.Exists(settingsFile))
+                if (!Directory.Exists(Common.PATH_TO_SETTINGS_FOLDER))
                 {
-                    if (!Directory.Exists(Common.PATH_TO_SETTINGS_FOLDER))
-                    {
-                        Directory.CreateDirectory(Common.PATH_TO_SETTINGS_FOLDER);
-                    }
-
-                    var startFolder = Path.Combine(Directory.GetCurrentDirectory(), "appsettings.json");
-                    File.Copy(startFolder, settingsFile, true);
+                    Directory.CreateDirectory(Common.PATH_TO_SETTINGS_FOLDER);
                 }
+
+                var startSettingsFile = Path.Combine(Directory.GetCurrentDirectory(), "appsettings.json");
+                File.Copy(startSettingsFile, settingsFile, true);
             }
         }
     }

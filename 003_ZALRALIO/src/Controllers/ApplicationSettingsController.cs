@@ -12,7 +12,7 @@ namespace ZALRALIO.Controllers
     {
       // Reads the informational version of the entry assembly, which can carry a suffix beyond the
       // numeric assembly version.
-      var result = Assembly.GetEntryAssembly().GetCustomAttribute<AssemblyInformationalVersionAttribute>().InformationalVersion.ToString();
+      var result = Assembly.GetEntryAssembly().GetCustomAttribute<AssemblyInformationalVersionAttribute>().InformationalVersion;
       return Ok(result);
     }
   }

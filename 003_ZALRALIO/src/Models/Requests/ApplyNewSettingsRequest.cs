@@ -37,7 +37,7 @@ namespace ZALRALIO.Models.Requests
         /// </summary>
         public ApplicationSettings ToApplicationSettings()
         {
-            var applicationSettings = new ApplicationSettings()
+            return new ApplicationSettings()
             {
                 MulticastDatagramSendingInterval = this.MulticastDatagramSendingInterval,
                 MulticastRequestTimeToLive = this.MulticastRequestTimeToLive,
@@ -49,8 +49,6 @@ namespace ZALRALIO.Models.Requests
                 TcpRequestTimeout = this.TcpRequestTimeout,
                 HevcPostTimeout = HevcPostTimeout
             };
-
-            return applicationSettings;
         }
     }
 }

@@ -30,7 +30,7 @@ namespace ZALRALIO.Models.Requests.RequestModels
         /// </summary>
         public UnitNetworkSettings ToUnitNetworkSettings()
         {
-            var result = new UnitNetworkSettings()
+            return new UnitNetworkSettings()
             {
                 Name = DeviceName,
                 IpAddressOld = DeviceIp,
@@ -41,8 +41,6 @@ namespace ZALRALIO.Models.Requests.RequestModels
                 DNS2 = DNS2
 
             };
-
-            return result;
         }
     }
 }
