@@ -11,7 +11,7 @@ const http = require('http');
 const net = require('net');
 const path = require('path');
 
-const DEFAULT_PROGRAM = path.join(__dirname, '..', '..', '003_ZALRALIO', 'src', 'bin', 'Debug', 'net10.0', 'ZALRALIO');
+const DEFAULT_PROGRAM = path.join(__dirname, '..', '..', 'src', 'ZALRALIO', 'bin', 'Debug', 'net10.0', 'ZALRALIO');
 
 const programPath = path.resolve(process.argv[2] || DEFAULT_PROGRAM);
 const programArguments = process.argv.slice(3);

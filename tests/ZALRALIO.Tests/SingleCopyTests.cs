@@ -19,7 +19,7 @@ namespace ZALRALIO.Tests
         public async Task ASecondCopyIsRefusedWhileTheFirstHoldsTheDefaultPort()
         {
             var root = ZalralioHost.RepositoryRoot();
-            var program = Path.Combine(root, "003_ZALRALIO", "src", "bin", "Debug", "net10.0", "ZALRALIO");
+            var program = Path.Combine(root, "src", "ZALRALIO", "bin", "Debug", "net10.0", "ZALRALIO");
             ZalralioHost.PrepareSettingsFolder();
 
             using (var first = Start(program, Path.GetDirectoryName(program), $"--urls http://127.0.0.1:{DEFAULT_APPLICATION_PORT}"))
