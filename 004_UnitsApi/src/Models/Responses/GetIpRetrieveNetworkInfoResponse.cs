@@ -1,3 +1,5 @@
+using ZALRALIO.Core.Constants;
+
 namespace UnitsApi.Models.Responses
 {
     /// <summary>
@@ -27,15 +29,15 @@ namespace UnitsApi.Models.Responses
             }
 
             // Lookups match whole names, so "ip" does not match the "ipmethod" row.
-            Ip = GetParameterValue(parameters, "ip");
-            Netmask = GetParameterValue(parameters, "netmask");
-            Gateway = GetParameterValue(parameters, "gateway");
-            Mac = GetParameterValue(parameters, "mac");
-            IpMethod = GetParameterValue(parameters, "ipmethod");
-            Dnsa = GetParameterValue(parameters, "dns_a");
-            Dnsb = GetParameterValue(parameters, "dns_b");
-            IgnoreIcmpEcho = GetParameterValue(parameters, "ignore_icmp_echo");
-            DeviceName = GetParameterValue(parameters, "device_name");
+            Ip = GetParameterValue(parameters, UnitResponseParameters.IP_ADDRESS);
+            Netmask = GetParameterValue(parameters, UnitResponseParameters.SUBNETMASK);
+            Gateway = GetParameterValue(parameters, UnitResponseParameters.GATEWAY);
+            Mac = GetParameterValue(parameters, UnitResponseParameters.MAC_ADDRESS);
+            IpMethod = GetParameterValue(parameters, UnitResponseParameters.IP_METHOD);
+            Dnsa = GetParameterValue(parameters, UnitResponseParameters.DNS_A);
+            Dnsb = GetParameterValue(parameters, UnitResponseParameters.DNS_B);
+            IgnoreIcmpEcho = GetParameterValue(parameters, UnitResponseParameters.IGNORE_ICMP_ECHO);
+            DeviceName = GetParameterValue(parameters, UnitResponseParameters.DEVICE_NAME);
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using UnitsApi.Models.UnitApi.Responses.HEVC;
+using ZALRALIO.Core.Constants;
 using static ZALRALIO.Core.Constants.Enums.EncoderSettingsEnums;
 
 namespace UnitsApi.Models.Responses
@@ -84,38 +85,38 @@ namespace UnitsApi.Models.Responses
         public GetStatusRetrieveVideoInfoResponse(string data)
         {
             var parameters = data.Trim().Split('\n');
-            VinLocked = GetParameterValue(parameters, "VinLocked");
-            VinWid = GetParameterValue(parameters, "VinWid");
-            VinHig = GetParameterValue(parameters, "VinHig");
-            VinInterlace = GetParameterValue(parameters, "VinInterlace");
-            Bitrate = GetIntParameterValue(parameters, "Bitrate");
-            FrameRate = GetIntParameterValue(parameters, "FrameRate");
+            VinLocked = GetParameterValue(parameters, UnitResponseParameters.VIN_LOCKED);
+            VinWid = GetParameterValue(parameters, UnitResponseParameters.VIN_WID);
+            VinHig = GetParameterValue(parameters, UnitResponseParameters.VIN_HIG);
+            VinInterlace = GetParameterValue(parameters, UnitResponseParameters.VIN_INTERLACE);
+            Bitrate = GetIntParameterValue(parameters, UnitResponseParameters.BITRATE);
+            FrameRate = GetIntParameterValue(parameters, UnitResponseParameters.FRAMERATE);
             // A missing RC row gives -1, an invalid RC value gives 0, and either is cast straight
             // to the enum. Names are matched whole, so audio rows do not answer for video ones.
-            RateControl = (RateControl)GetIntParameterValue(parameters, "RC");
-            IntraInterval = GetIntParameterValue(parameters, "Iperiod");
-            Resolution = GetParameterValue(parameters, "Res");
+            RateControl = (RateControl)GetIntParameterValue(parameters, UnitResponseParameters.RATE_CONTROL);
+            IntraInterval = GetIntParameterValue(parameters, UnitResponseParameters.INTRA_INTERVAL);
+            Resolution = GetParameterValue(parameters, UnitResponseParameters.RESOLUTION);
             // Res holds width and height separated by a space; without the row both stay null,
             // and without the space the height does.
             var resolutionParts = Resolution?.Split(' ');
             Width = resolutionParts?[0];
             Height = resolutionParts?.Length > 1 ? resolutionParts[1] : null;
-            IsEnabled = GetBoolParameterValue(parameters, "Enable");
-            EncPipe = GetParameterValue(parameters, "Enc_Pipe");
-            AudioBitrate = GetIntParameterValue(parameters, "Audio_BitRate");
-            SetAudioSource(GetParameterValue(parameters, "audio_source"));
-            IsAudioEnabled = GetBoolParameterValue(parameters, "Audio_Enable");
-            StreamingMode = GetParameterValue(parameters, "Streaming_Mode");
-            RtspPort = GetParameterValue(parameters, "RtspPort");
-            RtspStreamName = GetParameterValue(parameters, "rtsp_strm_name");
-            ScalingMode = GetParameterValue(parameters, "scaling_mode");
+            IsEnabled = GetBoolParameterValue(parameters, UnitResponseParameters.IS_ENABLED);
+            EncPipe = GetParameterValue(parameters, UnitResponseParameters.ENC_PIPE);
+            AudioBitrate = GetIntParameterValue(parameters, UnitResponseParameters.AUDIO_BITRATE);
+            SetAudioSource(GetParameterValue(parameters, UnitResponseParameters.AUDIO_SOURCE));
+            IsAudioEnabled = GetBoolParameterValue(parameters, UnitResponseParameters.AUDIO_ENABLE);
+            StreamingMode = GetParameterValue(parameters, UnitResponseParameters.STREAMING_MODE);
+            RtspPort = GetParameterValue(parameters, UnitResponseParameters.RTSP_PORT);
+            RtspStreamName = GetParameterValue(parameters, UnitResponseParameters.RTSP_STREAM_NAME);
+            ScalingMode = GetParameterValue(parameters, UnitResponseParameters.SCALING_MODE);
             // "DstPort" also occurs inside "DstPort_A", but only a whole name is matched.
-            VideoRtpDestinationPort = GetParameterValue(parameters, "DstPort");
-            RtpAudiodestinationPort = GetParameterValue(parameters, "DstPort_A");
-            VideoRtpDestinationIp = GetParameterValue(parameters, "Dst_Ip");
-            MpegDestinationPort = GetParameterValue(parameters, "mpegts_dst_port");
-            MpegDestinationIp = GetParameterValue(parameters, "dst_mpegts_ip");
-            Reset = GetParameterValue(parameters, "Reset");
+            VideoRtpDestinationPort = GetParameterValue(parameters, UnitResponseParameters.VIDEO_RTP_DESTINATION_PORT);
+            RtpAudiodestinationPort = GetParameterValue(parameters, UnitResponseParameters.RTP_AUDIO_DESTINATION_PORT);
+            VideoRtpDestinationIp = GetParameterValue(parameters, UnitResponseParameters.VIDEO_RTP_DESTINATION_IP);
+            MpegDestinationPort = GetParameterValue(parameters, UnitResponseParameters.MPEG_DESTINATION_PORT);
+            MpegDestinationIp = GetParameterValue(parameters, UnitResponseParameters.MPEG_DESTINATION_IP);
+            Reset = GetParameterValue(parameters, UnitResponseParameters.RESET);
         }
 
         /// <summary>
@@ -131,33 +132,33 @@ namespace UnitsApi.Models.Responses
         /// </summary>
         private void SetAudioSource(string audioSource)
         {
-            if (string.Equals(audioSource, "HDMI"))
+            if (string.Equals(audioSource, XVCHEVCUnitAllowedValues.AUDIO_SOURCE_HDMI_STRING))
             {
                 AudioSource = AudioSource.HDMI;
             }
-            else if (string.Equals(audioSource, "line-in"))
+            else if (string.Equals(audioSource, XVCHEVCUnitAllowedValues.AUDIO_SOURCE_LINE_IN_STRING))
             {
                 AudioSource = AudioSource.LineIn;
             }
         }
         private void SetPixelDepth(string pixelDepth)
         {
-            if (string.Equals(pixelDepth, "10"))
+            if (string.Equals(pixelDepth, XVCHEVCUnitAllowedValues.PIXEL_DEPTH_10_BIT_STRING))
             {
                 PixelDepth = PixelDepth.TenBitPerPixel;
             }
-            else if (string.Equals(pixelDepth, "8"))
+            else if (string.Equals(pixelDepth, XVCHEVCUnitAllowedValues.PIXEL_DEPTH_8_BIT_STRING))
             {
                 PixelDepth = PixelDepth.EightBitPerPixel;
             }
         }
         private void SetColorFormat(string colorFormat)
         {
-            if (string.Equals(colorFormat, "4:2:2"))
+            if (string.Equals(colorFormat, XVCHEVCUnitAllowedValues.COLOR_FORMAT_4_2_2_STRING))
             {
                 ColorFormat = ColorFormat.FOUR_TWO_TWO;
             }
-            else if (string.Equals(colorFormat, "4:2:0"))
+            else if (string.Equals(colorFormat, XVCHEVCUnitAllowedValues.COLOR_FORMAT_4_2_0_STRING))
             {
                 ColorFormat = ColorFormat.FOUR_TWO_ZERO;
             }
@@ -168,11 +169,11 @@ namespace UnitsApi.Models.Responses
         private void SetRateControl(string rateControl)
         {
             rateControl = rateControl.ToLower();
-            if (string.Equals(rateControl, "capped vbr"))
+            if (string.Equals(rateControl, XVCHEVCUnitAllowedValues.RATE_CONTROL_CAPPED_VBR_STRING))
             {
                 RateControl = RateControl.CAPPED_VBR;
             }
-            else if (string.Equals(rateControl, "cbr"))
+            else if (string.Equals(rateControl, XVCHEVCUnitAllowedValues.RATE_CONTROL_CBR_STRING))
             {
                 RateControl = RateControl.CBR;
             }
@@ -184,19 +185,19 @@ namespace UnitsApi.Models.Responses
         private void SetXVCHEVCFrameRate(string frameRate)
         {
             frameRate = frameRate.ToLower();
-            if (string.Equals(frameRate, "full"))
+            if (string.Equals(frameRate, XVCHEVCUnitAllowedValues.FRAME_RATE_FULL_STRING))
             {
                 XVCHEVCFrameRate = ZALRALIO.Core.Constants.Enums.EncoderSettingsEnums.FrameRate.Full;
             }
-            else if (string.Equals(frameRate, "1/2"))
+            else if (string.Equals(frameRate, XVCHEVCUnitAllowedValues.FRAME_RATE_HALF_STRING))
             {
                 XVCHEVCFrameRate = ZALRALIO.Core.Constants.Enums.EncoderSettingsEnums.FrameRate.Half;
             }
-            else if (string.Equals(frameRate, "1/4"))
+            else if (string.Equals(frameRate, XVCHEVCUnitAllowedValues.FRAME_RATE_QUARTER_STRING))
             {
                 XVCHEVCFrameRate = ZALRALIO.Core.Constants.Enums.EncoderSettingsEnums.FrameRate.Quarter;
             }
-            else if (string.Equals(frameRate, "1/8"))
+            else if (string.Equals(frameRate, XVCHEVCUnitAllowedValues.FRAME_RATE_EIGHTH_STRING))
             {
                 XVCHEVCFrameRate = ZALRALIO.Core.Constants.Enums.EncoderSettingsEnums.FrameRate.Eighth;
             }
@@ -204,11 +205,11 @@ namespace UnitsApi.Models.Responses
         private void SetLatency(string latency)
         {
             latency = latency.ToLower();
-            if (string.Equals(latency, "low"))
+            if (string.Equals(latency, XVCHEVCUnitAllowedValues.LATENCY_LOW_STRING))
             {
                 Latency = Latency.Low;
             }
-            else if (string.Equals(latency, "normal"))
+            else if (string.Equals(latency, XVCHEVCUnitAllowedValues.LATENCY_NORMAL_STRING))
             {
                 Latency = Latency.Normal;
             }
@@ -218,11 +219,11 @@ namespace UnitsApi.Models.Responses
         /// </summary>
         private void SetGopStructure(string gopStruct)
         {
-            if (string.Equals(gopStruct, "IBBB"))
+            if (string.Equals(gopStruct, XVCHEVCUnitAllowedValues.GOP_STRUCTURE_IBBB_STRING))
             {
                 GopStructure = GopStructure.IBBB;
             }
-            else if (string.Equals(gopStruct, "IPPP"))
+            else if (string.Equals(gopStruct, XVCHEVCUnitAllowedValues.GOP_STRUCTURE_IPPP_STRING))
             {
                 GopStructure = GopStructure.IPPP;
             }

@@ -1,4 +1,5 @@
 using UnitsApi.Models.Responses;
+using ZALRALIO.Core.Constants;
 
 namespace UnitsApi.Models.UnitApi.Responses
 {
@@ -27,11 +28,11 @@ namespace UnitsApi.Models.UnitApi.Responses
             }
 
             // The name is matched whole, so one name inside a longer one does not count.
-            RegionOfInterestAndPrivacyMask = GetParameterValue(parameters, "roi") == ENABLED_STR;
-            NoiseFilter = GetParameterValue(parameters, "nf") == ENABLED_STR;
-            RtpRtsp = GetParameterValue(parameters, "rtp") == ENABLED_STR;
-            Rtmp = GetParameterValue(parameters, "rtmp") == ENABLED_STR;
-            Mpeg2Ts = GetParameterValue(parameters, "mpegts") == ENABLED_STR;
+            RegionOfInterestAndPrivacyMask = GetParameterValue(parameters, UnitResponseParameters.REGION_OF_ONTEREST_AND_PRIVACY_MASK) == ENABLED_STR;
+            NoiseFilter = GetParameterValue(parameters, UnitResponseParameters.NOISE_FILTER) == ENABLED_STR;
+            RtpRtsp = GetParameterValue(parameters, UnitResponseParameters.RTP_RTSP) == ENABLED_STR;
+            Rtmp = GetParameterValue(parameters, UnitResponseParameters.RTMP) == ENABLED_STR;
+            Mpeg2Ts = GetParameterValue(parameters, UnitResponseParameters.MPEGTS) == ENABLED_STR;
         }
     }
 }

@@ -1,4 +1,5 @@
 using UnitsApi.Models.Requests;
+using ZALRALIO.Core.Constants;
 using ZALRALIO.Core.Constants.Enums;
 using static ZALRALIO.Core.Constants.Enums.EncoderSettingsEnums;
 
@@ -35,7 +36,7 @@ namespace UnitsApi.Models.UnitApi.Requests.HEVC
                 return;
             }
 
-            Coding = "AAC-LC";
+            Coding = XVCHEVCUnitAllowedValues.CODING_FORMAT_AAC_LC_STRING;
         }
         /// <summary>
         /// Sends "HDMI" or "line-in"; null or other values leave Source null.
@@ -44,8 +45,8 @@ namespace UnitsApi.Models.UnitApi.Requests.HEVC
         {
             switch (audioSource)
             {
-                case AudioSource.HDMI: Source = "HDMI"; break;
-                case AudioSource.LineIn: Source = "line-in"; break;
+                case AudioSource.HDMI: Source = XVCHEVCUnitAllowedValues.AUDIO_SOURCE_HDMI_STRING; break;
+                case AudioSource.LineIn: Source = XVCHEVCUnitAllowedValues.AUDIO_SOURCE_LINE_IN_STRING; break;
             }
         }
     }

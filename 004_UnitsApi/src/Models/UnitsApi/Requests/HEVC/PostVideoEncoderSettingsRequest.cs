@@ -1,3 +1,4 @@
+using ZALRALIO.Core.Constants;
 using ZALRALIO.Core.Constants.Enums;
 using UnitsApi.Models.Requests;
 using static ZALRALIO.Core.Constants.Enums.EncoderSettingsEnums;
@@ -53,8 +54,8 @@ namespace UnitsApi.Models.UnitsApi.Requests.HEVC
         {
             switch (colorFormat)
             {
-                case EncoderSettingsEnums.ColorFormat.FOUR_TWO_TWO: ColorFormat = "4:2:2"; break;
-                case EncoderSettingsEnums.ColorFormat.FOUR_TWO_ZERO: ColorFormat = "4:2:0"; break;
+                case EncoderSettingsEnums.ColorFormat.FOUR_TWO_TWO: ColorFormat = XVCHEVCUnitAllowedValues.COLOR_FORMAT_4_2_2_STRING; break;
+                case EncoderSettingsEnums.ColorFormat.FOUR_TWO_ZERO: ColorFormat = XVCHEVCUnitAllowedValues.COLOR_FORMAT_4_2_0_STRING; break;
             }
         }
         /// <summary>
@@ -65,18 +66,18 @@ namespace UnitsApi.Models.UnitsApi.Requests.HEVC
         {
             switch (frameRate)
             {
-                case FrameRate.Full: Framerate = "full"; break;
-                case FrameRate.Half: Framerate = "1/2"; break;
-                case FrameRate.Quarter: Framerate = "1/4"; break;
-                case FrameRate.Eighth: Framerate = "1/8"; break;
+                case FrameRate.Full: Framerate = XVCHEVCUnitAllowedValues.FRAME_RATE_FULL_STRING; break;
+                case FrameRate.Half: Framerate = XVCHEVCUnitAllowedValues.FRAME_RATE_HALF_STRING; break;
+                case FrameRate.Quarter: Framerate = XVCHEVCUnitAllowedValues.FRAME_RATE_QUARTER_STRING; break;
+                case FrameRate.Eighth: Framerate = XVCHEVCUnitAllowedValues.FRAME_RATE_EIGHTH_STRING; break;
             }
         }
         private void SetGOPStucture(GopStructure? structure)
         {
             switch (structure)
             {
-                case GopStructure.IBBB: GOPStruct = "IBBB"; break;
-                case GopStructure.IPPP: GOPStruct = "IPPP"; break;
+                case GopStructure.IBBB: GOPStruct = XVCHEVCUnitAllowedValues.GOP_STRUCTURE_IBBB_STRING; break;
+                case GopStructure.IPPP: GOPStruct = XVCHEVCUnitAllowedValues.GOP_STRUCTURE_IPPP_STRING; break;
             }
         }
         /// <summary>
@@ -87,8 +88,8 @@ namespace UnitsApi.Models.UnitsApi.Requests.HEVC
         {
             switch (rateControl)
             {
-                case EncoderSettingsEnums.RateControl.CBR: RateControl = "cbr"; break;
-                case EncoderSettingsEnums.RateControl.CAPPED_VBR: RateControl = "capped vbr"; break;
+                case EncoderSettingsEnums.RateControl.CBR: RateControl = XVCHEVCUnitAllowedValues.RATE_CONTROL_CBR_STRING; break;
+                case EncoderSettingsEnums.RateControl.CAPPED_VBR: RateControl = XVCHEVCUnitAllowedValues.RATE_CONTROL_CAPPED_VBR_STRING; break;
             }
         }
         /// <summary>
@@ -98,8 +99,8 @@ namespace UnitsApi.Models.UnitsApi.Requests.HEVC
         {
             switch (pixelDepth)
             {
-                case PixelDepth.TenBitPerPixel: Pixeldepth = "10"; break;
-                case PixelDepth.EightBitPerPixel: Pixeldepth = "8"; break;
+                case PixelDepth.TenBitPerPixel: Pixeldepth = XVCHEVCUnitAllowedValues.PIXEL_DEPTH_10_BIT_STRING; break;
+                case PixelDepth.EightBitPerPixel: Pixeldepth = XVCHEVCUnitAllowedValues.PIXEL_DEPTH_8_BIT_STRING; break;
             }
         }
         /// <summary>
@@ -109,8 +110,8 @@ namespace UnitsApi.Models.UnitsApi.Requests.HEVC
         {
             switch (latency)
             {
-                case EncoderSettingsEnums.Latency.Low: Latency = "low"; break;
-                case EncoderSettingsEnums.Latency.Normal: Latency = "normal"; break;
+                case EncoderSettingsEnums.Latency.Low: Latency = XVCHEVCUnitAllowedValues.LATENCY_LOW_STRING; break;
+                case EncoderSettingsEnums.Latency.Normal: Latency = XVCHEVCUnitAllowedValues.LATENCY_NORMAL_STRING; break;
             }
         }
     }
