@@ -60,7 +60,7 @@ namespace UnitsApi.Models
         /// <summary>
         /// Nullable so that an unset value stays distinct from an explicit false.
         /// </summary>
-        public bool? TrafficСontrol { get; set; }
+        public bool? TrafficControl { get; set; }
         public int VideoPort { get; set; }
         public int AudioPort { get; set; }
         public bool IsAudioEnabled { get; set; }

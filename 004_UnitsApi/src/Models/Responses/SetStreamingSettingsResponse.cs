@@ -17,13 +17,10 @@ namespace UnitsApi.Models.Responses
             AllSettings = allSettings;
         }
 
-        /// <summary>
-        /// The first argument fills StreamingMode and the second fills Parameters.
-        /// </summary>
-        public SetStreamingSettingsResponse(bool audioSettings, bool videoSettings)
+        public SetStreamingSettingsResponse(bool streamingMode, bool parameters)
         {
-            Parameters = videoSettings;
-            StreamingMode = audioSettings;
+            Parameters = parameters;
+            StreamingMode = streamingMode;
         }
 
         public bool IsSuccess()

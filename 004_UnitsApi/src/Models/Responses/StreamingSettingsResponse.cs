@@ -15,7 +15,7 @@ namespace UnitsApi.Models.Responses
         /// <summary>
         /// Null when the unit did not report the value.
         /// </summary>
-        public bool? TrafficСontrol { get; set; }
+        public bool? TrafficControl { get; set; }
         public int VideoPort { get; set; }
         public int AudioPort { get; set; }
     }
