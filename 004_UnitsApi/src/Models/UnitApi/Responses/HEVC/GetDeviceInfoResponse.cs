@@ -1,4 +1,5 @@
 using UnitsApi.Models.Responses;
+using ZALRALIO.Core.Constants;
 using ZALRALIO.Core.Constants.Enums;
 
 namespace UnitsApi.Models.UnitApi.Responses.HEVC
@@ -20,12 +21,12 @@ namespace UnitsApi.Models.UnitApi.Responses.HEVC
         /// </summary>
         public DeviceModel GetDeviceModel()
         {
-            if (Model == "XVC-HEVC")
+            if (Model == UnitsModels.XVC_HEVC_DEVICE_MODEL)
             {
                 return DeviceModel.XVCHEVC;
             }
 
-            if (Model == "X500E")
+            if (Model == UnitsModels.XVC_X500E_DEVICE_MODEL)
             {
                 return DeviceModel.X500E;
             }
