@@ -14,7 +14,7 @@ namespace UnitsApi.Domain.Interfaces
     /// </summary>
     public interface IEncoderService
     {
-        string RetriveRegionOfInternalSettings(string deviceIp, string getRoi);
+        string RetriveRegionOfInterestSettings(string deviceIp, string getRoi);
         void SetRegionOfInterestParams(string deviceIp, SetRegionOfInterestParamsRequest setRegionOfInterestParams);
         Task<GetRetrieveVideoInputInfoResponse> RetrieveVideoInputInformation(string deviceIp);
         Task<GetVideoInputStatusResponse> RetrieveVideoInputInformationForXVCHEVC(string deviceIp);
