@@ -66,10 +66,9 @@ namespace UnitsApi.Domain
         }
 
         /// <summary>
-        /// Despite the name, returns true when the host answers either ping or TCP, and false when
-        /// it answers neither.
+        /// True when a host answers on the address by ping or TCP, and false when none answers.
         /// </summary>
-        public bool IsIpAddressUnavailable(string ip)
+        public bool IsIpAddressInUse(string ip)
         {
             bool isRespondedToTCP = false;
             bool isRespondedToICMP = false;

@@ -47,7 +47,7 @@ namespace ZALRALIO.BusinessLogic.Services
             // registered even when the check below throws.
             var operationGuid = this.notificationService.RegisterOperation(OperationTypeEnum.NetworkSettings, 1);
 
-            if (this.pingService.IsIpAddressUnavailable(unitNetworkSettings.IpAddress))
+            if (this.pingService.IsIpAddressInUse(unitNetworkSettings.IpAddress))
             {
                 throw new UnitNewNetworkSettingsIpAddressAreadyInUseException(unitNetworkSettings.IpAddress);
             }
@@ -104,9 +104,9 @@ namespace ZALRALIO.BusinessLogic.Services
                 {
                     string newIp = FormatIP(ipAddr);
 
-                    // An address is taken only if the ping service does not report it as
-                    // unavailable, so each candidate may cost one ping.
-                    if (this.pingService.IsIpAddressUnavailable(newIp) == false)
+                    // An address is taken only if the ping service does not report it as in
+                    // use, so each candidate may cost one ping.
+                    if (this.pingService.IsIpAddressInUse(newIp) == false)
                     {
                         availableIpList.Add(newIp);
                     }

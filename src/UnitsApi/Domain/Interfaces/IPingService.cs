@@ -9,10 +9,7 @@ namespace UnitsApi.Domain.Interfaces
     {
         bool CheckUnitIsOnline(string unitIp);
 
-        /// <summary>
-        /// Returns true when the host is reachable, the opposite of what the name says.
-        /// </summary>
-        bool IsIpAddressUnavailable(string ip);
+        bool IsIpAddressInUse(string ip);
         Task PingUnitAsync(string unitIp);
     }
 }
