@@ -13,10 +13,7 @@ namespace ZALRALIO.Core.Constants
         public const string MULTICAST_DATAGRAM_REQUEST = "AppSettings:Discovery:MulticastDatagramRequest";
         public const string MULTICAST_DATAGRAM_RESPONSE_LENGTH = "AppSettings:Discovery:MulticastDatagramResponseLength";
         public const string MULTICAST_DATAGRAM_RESPONSE_TIMEOUT_IN_MILLISECONDS = "AppSettings:Discovery:MulticastDatagramResponseTimeoutInMilliseconds";
-        /// <summary>
-        /// Despite the name TIMEOUT, this is the same key as the sending interval in seconds.
-        /// </summary>
-        public const string MULTICAST_DATAGRAM_SENDING_TIMEOUT_IN_SECONDS = "AppSettings:Discovery:MulticastDatagramSendingIntervalInSeconds";
+        public const string MULTICAST_DATAGRAM_SENDING_INTERVAL_IN_SECONDS = "AppSettings:Discovery:MulticastDatagramSendingIntervalInSeconds";
         public const string MULTICAST_REQUEST_TTL = "AppSettings:Discovery:MulticastRequestTimeToLive";
         /// <summary>
         /// The value under this key is in milliseconds; GetApplicationSettings divides it by 1000
